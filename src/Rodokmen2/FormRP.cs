@@ -1,0 +1,270 @@
+using System;
+using System.Collections;
+using System.Drawing;
+
+namespace Rodokmen2
+{
+    /// <summary>
+    /// One undoable edit step shown under nazev. It is made of sub-steps, and each sub-step carries
+    /// its own undo and redo delegates.
+    /// </summary>
+    public class Krok
+    {
+        /// <summary>
+        /// Snapshot for one part of a step. zpet undoes it and vpred redoes it, and both receive
+        /// this sub-step.
+        /// </summary>
+        public class DilciKrok
+        {
+            public delegate void Delegat(DilciKrok krok);
+
+            public Delegat zpet;
+            public Delegat vpred;
+
+            Clovek clovekInterni;
+            public Clovek clovek {
+                get { return clovekInterni; }
+                // The setter stores what Static.Kopiruj returns, not the object that was passed
+                // in.
+                set { clovekInterni = (Clovek)Static.Kopiruj(value); }
+            }
+            /// <summary>
+            /// Stays -1 until UlozPoziciBoldVelik copies a person's number in.
+            /// </summary>
+            public int cislo = -1;
+            public int x;
+            public int y;
+            public int velikIndex;
+            public bool tučne;
+            public ArrayList vztahy = new ArrayList();
+            public DilciKrok(Clovek clovek, Delegat zpet, Delegat vpred)
+            {
+                this.clovekInterni = (Clovek)Static.Kopiruj(clovek);
+                // The stored snapshot keeps no image list.
+                this.clovekInterni.obrazky = null;
+                this.vpred = vpred;
+                this.zpet = zpet;
+            }
+
+            /// <summary>
+            /// Moves the saved x,y and the stored person's position by the same offset so the two
+            /// stay in step. Sub-steps made by the parameterless constructor or used only for
+            /// position have no person, so the null check is needed.
+            /// </summary>
+            public void PosunCloveka(int x, int y)
+            {
+                if (clovek != null)
+                {
+                    clovek.x += x;
+                    clovek.y += y;
+                }
+                this.x += x;
+                this.y += y;
+            }
+
+            /// <summary>
+            /// Records only position, size index and bold state. The stored person is left as it
+            /// was.
+            /// </summary>
+            public void UlozPoziciBoldVelik(Clovek clovek, Delegat zpet, Delegat vpred)
+            {
+                this.cislo = clovek.cislo;
+                this.x = clovek.x;
+                this.y = clovek.y;
+                this.velikIndex = clovek.prep.VelikostIndex;
+                this.tučne = clovek.prep.tucne;
+                this.vpred = vpred;
+                this.zpet = zpet;
+            }
+
+            public DilciKrok() {}
+
+            public void SetClovekBezObrazku(Clovek clovek)
+            {
+                this.clovekInterni = (Clovek)Static.Kopiruj(clovek);
+                this.clovekInterni.obrazky = null;
+            }
+
+            /// <summary>
+            /// Keeps the image entries but drops their picture data. clovekInterni.obrazky must not
+            /// be null here, or foreach throws.
+            /// </summary>
+            public void SetClovekJenPopiskyObrazku(Clovek clovek)
+            {
+                this.clovekInterni = (Clovek)Static.Kopiruj(clovek);
+                foreach (Obr obrazek in clovekInterni.obrazky) {
+                    obrazek.obr = null;
+                }
+            }
+
+            public void PridejVztah(Vztah vztah) {
+                this.vztahy.Add(Static.Kopiruj(vztah));
+            }
+
+
+        }
+
+        public string nazev = "";
+        public ArrayList dilciKroky = new ArrayList();
+
+        public Krok(string nazev)
+        {
+            this.nazev = nazev;
+        }
+
+        /// <summary>
+        /// Shifts every sub-step by the same offset. Each entry in dilciKroky must be a DilciKrok,
+        /// or the cast throws.
+        /// </summary>
+        public void PosunLidi(int x, int y)
+        {
+            for (int i = 0; i < dilciKroky.Count; i++)
+            {
+                ((DilciKrok)dilciKroky[i]).PosunCloveka(x, y);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Zoom is held as an integer level mocnitel, and zoom = krok^(mocnitel - zaklMocnitel). Level
+    /// 6 gives 1.0, level 7 gives 1.16 and level 5 gives about 0.862.
+    /// </summary>
+    public class Nastav
+    {
+        public bool kontrolovatDatumy = false;
+
+        public static int zaklMocnitel = 6;
+        // je to vlastně konst.
+        public static Size VelikostPaneluMinimalni = new Size(3000, 1500);
+
+        FormRP formRP;
+        int mocnitel;
+        public int minMocnitel = 0;
+        public int mocnitelTisk = 16;
+        Size VelikostPaneluZakladni;
+        string Jmeno;
+        public float krok = (float)1.16;
+        public bool dotazUlozPriZmene = true;
+
+        public int minMocnitelExport = 3;
+        double minZvetseni = 1, Zvetseni = 1;
+        int MaxMocnitel = 19;
+
+        public int mriz = 15;
+        public bool skrtatMrtve = true;
+        public bool vekVeZnaku = true;
+        public string font = "Microsoft Sans Serif";
+        public string defaultJmeno = "Nový projekt";
+        public string autor = "";
+        public string klicSlova = "";
+        public string komentar = "";
+        public string UploadNazevRodokmenu = "";
+
+
+        public Nastav(FormRP formRP)
+        {
+
+            // Field initializers have already set krok. minZvetseni becomes 1/1.16^6, about 0.410,
+            // the zoom at level 0.
+            for (int i = 0; i < zaklMocnitel; i++) { minZvetseni /= krok; }
+            mocnitel = zaklMocnitel;
+            mocnitelTisk = 16;
+            this.formRP = formRP;
+            // formRP must be assigned first, because the jmeno and velikostPaneluZakladni setters
+            // both use it.
+            jmeno = defaultJmeno;
+            this.velikostPaneluZakladni = Nastav.VelikostPaneluMinimalni;
+        }
+
+
+        /// <summary>
+        /// Clamps the level to [minMocnitel, maxMocnitel] and recomputes Zvetseni. Writing the
+        /// field directly would leave zvetseni stale.
+        /// </summary>
+        public int Mocnitel
+        {
+            get { return mocnitel; }
+            set
+            {
+                mocnitel = value;
+                if (mocnitel < minMocnitel) mocnitel = minMocnitel;
+                if (mocnitel > maxMocnitel) mocnitel = maxMocnitel;
+                Zvetseni = VypocetZvetseni(mocnitel);
+            }
+        }
+
+        /// <summary>
+        /// Returns minZvetseni * krok^mocnitel. For example, 6 gives about 0.410 * 2.436 = 1.0.
+        /// </summary>
+        public double VypocetZvetseni(int mocnitel)
+        {
+            double zVetseni = minZvetseni;
+            for (int j = 0; j < mocnitel; j++)
+            {
+                zVetseni *= krok;
+            }
+            return zVetseni;
+        }
+
+        public double zvetseni { get { return Zvetseni; } }
+
+        public int maxMocnitel {
+            get { return MaxMocnitel; }
+            set { MaxMocnitel = value;
+                  // If the new maximum is below the current level, the zoom is pulled down through
+                  // Mocnitel and the form is told via Zoom(2).
+                  if (mocnitel > MaxMocnitel) { Mocnitel = MaxMocnitel;
+                                                formRP.Zoom(2);
+                  }
+            }
+        }
+
+        /// <summary>
+        /// Scales the base panel size by krok once per level away from zaklMocnitel. 3000x1500
+        /// becomes 3480x1740 at level 7 and 2586x1293 at level 5.
+        /// </summary>
+        public Size VelikostPaneluPrepoctena {
+            get { SizeF pom = velikostPaneluZakladni;
+                  if (mocnitel > zaklMocnitel)
+                      for (int i = zaklMocnitel; i < mocnitel; i++) { pom.Height *= krok; pom.Width *= krok; }
+                  if (mocnitel < zaklMocnitel)
+                      for (int i = mocnitel; i < zaklMocnitel; i++) { pom.Height /= krok; pom.Width /= krok; }
+                  return Size.Round(pom);
+            }
+        }
+
+        public Size velikostPaneluZakladni {
+            get { return VelikostPaneluZakladni; }
+            set {
+                VelikostPaneluZakladni = value;
+                int pomMocnitelX, pomMocnitelY;
+
+                Size size = formRP.panel.MaximumSize;
+                // The maximum level is zaklMocnitel plus the number of whole krok steps that fit
+                // between the base size and the panel's MaximumSize, using the tighter axis. A
+                // ratio of 10 gives log 10 / log 1.16 = 15.5, so 15, and the maximum is 21.
+                pomMocnitelX = (int)(Math.Log((double)(size.Width / value.Width)) / Math.Log(krok));
+                pomMocnitelY = (int)(Math.Log((double)(formRP.panel.MaximumSize.Height / value.Height)) / Math.Log(krok));
+                // Goes through the maxMocnitel setter, so the current zoom may be clamped as well.
+                maxMocnitel = zaklMocnitel + Math.Min(pomMocnitelX, pomMocnitelY);
+            }
+        }
+
+        /// <summary>
+        /// Setting the name also rewrites the window title.
+        /// </summary>
+        public string jmeno { get { return Jmeno; } set { Jmeno = value; formRP.Text = jmenoOriznute; } }
+        public string jmenoOriznute
+        {
+            get
+            {
+                string a = "";
+                try {a = formRP.soubory.otevrenoJenKeCteni ? " (Jen ke čtení)" : "";
+                } catch { /*doběhne clear a je problém*/ }
+                // Line breaks become spaces so the title stays on one line. Any exception while
+                // reading the read-only flag leaves the suffix empty.
+                return Jmeno.Replace('\r', ' ').Replace('\n', ' ') + a;
+            }
+        }
+    }
+}

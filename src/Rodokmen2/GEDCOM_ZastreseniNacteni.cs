@@ -1,0 +1,116 @@
+using System;
+using System.Windows.Forms;
+using System.ComponentModel;
+
+namespace Rodokmen2
+{
+    /// <summary>
+    /// Runs a GEDCOM import on the calling thread. A background worker does nothing but show the
+    /// progress window modally, so that window keeps its own message loop while the import blocks
+    /// this one.
+    /// </summary>
+    public class GEDCOM_ZastreseniNacteni
+    {
+        FormRP formRP;
+        BackgroundWorker backgroundWorkerOtevrit;
+        ProgressBarWindow progressBarWindow;
+
+        public GEDCOM_ZastreseniNacteni(FormRP formRP)
+        {
+            this.formRP = formRP;
+        }
+
+        public void Nacti()
+        {
+            GEDCOM_ImportExportDialog gedcomSaveFileDialog = new GEDCOM_ImportExportDialog(false);
+            if (gedcomSaveFileDialog.ShowDialog(formRP) == DialogResult.OK)
+            {
+                FormRP formRPcil = formRP;
+                // Unsaved changes in the current window are kept by importing into a newly opened
+                // program window instead.
+                if (formRP.databaze.nejakaZmena)
+                {
+                    string[] par = new string[] { };
+                    formRPcil = Program.NoveOknoProgramu(par, false, false, formRP);
+                }
+
+                // Encoding index 0 passes null. Any other index is shifted by one into
+                // encodingInfos, e.g. index 3 uses encodingInfos[2].
+                GEDCOM gedcom = new GEDCOM(gedcomSaveFileDialog.textBoxSoubor.Text, formRPcil, gedcomSaveFileDialog.ComBoxKodovani.SelectedIndex == 0 ? null : gedcomSaveFileDialog.encodingInfos[gedcomSaveFileDialog.ComBoxKodovani.SelectedIndex - 1].GetEncoding(), this);
+
+                backgroundWorkerOtevrit = new BackgroundWorker();
+                backgroundWorkerOtevrit.WorkerReportsProgress = true;
+                backgroundWorkerOtevrit.DoWork += new DoWorkEventHandler(backgroundWorkerOtevrit_DoWork);
+                // The window is created on the worker, so it may not exist yet when the import
+                // first reports progress; such calls are dropped by the null check.
+                backgroundWorkerOtevrit.RunWorkerAsync();
+
+                try
+                {
+                    try
+                    {
+
+                        gedcom.Nacti();
+                        formRP.statusBar.VymazatDocasnyText();
+                        formRPcil.databaze.PrekreslitVlast();
+                    }
+                    catch (Exception ex)
+                    {
+                        ZavriProgressBarWindow();
+                        Static.HlaseniOChybe("Chyba importu", "Při načítání souboru GEDCOM došlo k chybě.\n\n" + ex.Message, ex, formRPcil);
+                        formRPcil.databaze.DataUlozena();
+                        formRPcil.Close();
+                    }
+                }
+                finally
+                {
+                    // Runs after both success and failure. A second close is a no-op because the
+                    // first one sets progressBarWindow to null.
+                    ZavriProgressBarWindow();
+                }
+            }
+        }
+
+        delegate void NastavStavProgressBaruCallBack(int stav);
+        public void NastavStavProgressBaru(int stav)
+        {
+            if (progressBarWindow == null)
+                return;
+            // The window belongs to the worker thread, so calls from other threads are marshalled
+            // to it.
+            if (progressBarWindow.InvokeRequired)
+            {
+                NastavStavProgressBaruCallBack d = new NastavStavProgressBaruCallBack(NastavStavProgressBaru);
+                progressBarWindow.Invoke(d, new object[] { stav });
+                return;
+            }
+
+            progressBarWindow.NastavStav(stav);
+        }
+
+        delegate void ZavriProgressBarWindowCallBack();
+        public void ZavriProgressBarWindow()
+        {
+            if (progressBarWindow == null)
+                return;
+            if (progressBarWindow.InvokeRequired)
+            {
+                ZavriProgressBarWindowCallBack d = new ZavriProgressBarWindowCallBack(ZavriProgressBarWindow);
+                progressBarWindow.Invoke(d);
+                return;
+            }
+
+            progressBarWindow.ZakazatVypnuti = false;
+            progressBarWindow.Hide();
+            progressBarWindow = null;
+        }
+
+        private void backgroundWorkerOtevrit_DoWork(object sender, DoWorkEventArgs e)
+        {
+            // ShowDialog keeps this worker busy until ZavriProgressBarWindow hides the window.
+            progressBarWindow = new ProgressBarWindow("Importuji...",true);
+            progressBarWindow.StartPosition = FormStartPosition.CenterScreen;
+            progressBarWindow.ShowDialog();
+        }
+    }
+}
