@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using System;
 using System.Collections;
 using System.Drawing;
@@ -265,6 +266,87 @@ namespace Rodokmen2
                 // reading the read-only flag leaves the suffix empty.
                 return Jmeno.Replace('\r', ' ').Replace('\n', ' ') + a;
             }
+        }
+    }
+}
+
+namespace Rodokmen2
+{
+    /// <summary>
+    /// A program window with one tree: menus, toolbar, the drawing panel in a scrolled area, and
+    /// the status bar.
+    /// </summary>
+    public partial class FormRP : Form
+    {
+        public Datab databaze;
+        public Nastav nastaveni;
+        public Vlastnosti vlast;
+        public Soubory soubory;
+        public PanelPrepisPolozku panelPrepisPolozku;
+
+        public FormRP()
+        {
+            InitializeComponent();
+            soubory = new Soubory(this);
+            // Nastav reads panel.MaximumSize, which InitializeComponent has set.
+            nastaveni = new Nastav(this);
+            vlast = new Vlastnosti(this);
+            databaze = new Datab(this, vlast);
+            panelPrepisPolozku = new PanelPrepisPolozku(this);
+            panel.Controls.Add(panelPrepisPolozku);
+            panel.Size = nastaveni.VelikostPaneluPrepoctena;
+            databaze.NastavDostupnostTlacitekVlozitAtdCloveci();
+            databaze.NastavDostupnostTlacitekVpredZpet();
+        }
+
+        /// <summary>
+        /// The drawing panel's place in the visible area; it is negative as far as the area is
+        /// scrolled.
+        /// </summary>
+        public Point PanelPozice
+        {
+            get { return panel.Location; }
+            set { panelPlocha.AutoScrollPosition = new Point(-value.X, -value.Y); }
+        }
+
+        /// <summary>
+        /// Brings the scrolled area in step with the drawing panel's size.
+        /// </summary>
+        public void NastavPoziciPanelu()
+        {
+            panelPlocha.AutoScrollMinSize = panel.Size;
+        }
+
+        /// <summary>
+        /// The top left corner of the visible area in the tree's coordinates.
+        /// </summary>
+        public Point LevyHorniRohPlochy()
+        {
+            return new Point((int)(-PanelPozice.X / nastaveni.zvetseni), (int)(-PanelPozice.Y / nastaveni.zvetseni));
+        }
+
+        /// <summary>
+        /// Draws what lies on the drawing panel itself rather than on the people's panels.
+        /// </summary>
+        public void KrPanel(Graphics g, int x, int y)
+        {
+        }
+
+        /// <summary>
+        /// 0 zooms in, 1 zooms out, 2 shows the tree again at the current level.
+        /// </summary>
+        public void Zoom(int smer)
+        {
+        }
+
+        private void konecToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void nastaveníProgramuToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new NastaveniProgramu().ShowDialog(this);
         }
     }
 }

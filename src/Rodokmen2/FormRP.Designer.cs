@@ -1,0 +1,591 @@
+namespace Rodokmen2 {
+    public partial class FormRP {
+
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing) {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent() {
+            this.souborToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.konecToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.úpravyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zpětToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.vpředToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.vyjmoutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.kopírovatToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.vložitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.odstranitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.vybratVšeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.člověkToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.přidatToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.určitVztahToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.odebratVztahToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.přemístitSpeciálníVztahToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.velikostTučněToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.nejmenšíToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.menšíToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.normálníToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.většíToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.největšíToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
+            this.tučněToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
+            this.jednoducháZměnaÚdajůToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.vlastnostiVztahůToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.vlastnostiToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.nástrojeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.nastaveníProgramuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripButton20 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton21 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripButton17 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton18 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton19 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripButton4 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton5 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton6 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton7 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton9 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton10 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton12 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton27 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripButton8 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSplitButton3 = new System.Windows.Forms.ToolStripSplitButton();
+            this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripButton11 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();
+            this.nejmenšíToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menšíToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.normálníToolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.většíToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.největšíToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.toolStrip1 = new System.Windows.Forms.ToolStrip();
+            this.statusBar = new StavovyRadek();
+            this.panelPlocha = new System.Windows.Forms.Panel();
+            this.panel = new System.Windows.Forms.Panel();
+            this.menuStrip1.SuspendLayout();
+            this.toolStrip1.SuspendLayout();
+            this.panelPlocha.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.souborToolStripMenuItem,
+            this.úpravyToolStripMenuItem,
+            this.člověkToolStripMenuItem,
+            this.nástrojeToolStripMenuItem});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(792, 24);
+            this.menuStrip1.TabIndex = 0;
+            // 
+            // souborToolStripMenuItem
+            // 
+            this.souborToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.konecToolStripMenuItem});
+            this.souborToolStripMenuItem.Name = "souborToolStripMenuItem";
+            this.souborToolStripMenuItem.Text = "&Soubor";
+            // 
+            // konecToolStripMenuItem
+            // 
+            this.konecToolStripMenuItem.Name = "konecToolStripMenuItem";
+            this.konecToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.F4)));
+            this.konecToolStripMenuItem.Text = "&Konec";
+            this.konecToolStripMenuItem.Click += new System.EventHandler(this.konecToolStripMenuItem_Click);
+            // 
+            // úpravyToolStripMenuItem
+            // 
+            this.úpravyToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.zpětToolStripMenuItem,
+            this.vpředToolStripMenuItem,
+            this.toolStripSeparator1,
+            this.vyjmoutToolStripMenuItem,
+            this.kopírovatToolStripMenuItem,
+            this.vložitToolStripMenuItem,
+            this.odstranitToolStripMenuItem,
+            this.toolStripSeparator2,
+            this.vybratVšeToolStripMenuItem});
+            this.úpravyToolStripMenuItem.Name = "úpravyToolStripMenuItem";
+            this.úpravyToolStripMenuItem.Text = "Ú&pravy";
+            // 
+            // zpětToolStripMenuItem
+            // 
+            this.zpětToolStripMenuItem.Name = "zpětToolStripMenuItem";
+            this.zpětToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Z)));
+            this.zpětToolStripMenuItem.Text = "&Zpět";
+            // 
+            // vpředToolStripMenuItem
+            // 
+            this.vpředToolStripMenuItem.Name = "vpředToolStripMenuItem";
+            this.vpředToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Y)));
+            this.vpředToolStripMenuItem.Text = "&Vpřed";
+            // 
+            // toolStripSeparator1
+            // 
+            this.toolStripSeparator1.Name = "toolStripSeparator1";
+            // 
+            // vyjmoutToolStripMenuItem
+            // 
+            this.vyjmoutToolStripMenuItem.Name = "vyjmoutToolStripMenuItem";
+            this.vyjmoutToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.X)));
+            this.vyjmoutToolStripMenuItem.Text = "Vyj&mout";
+            // 
+            // kopírovatToolStripMenuItem
+            // 
+            this.kopírovatToolStripMenuItem.Name = "kopírovatToolStripMenuItem";
+            this.kopírovatToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.C)));
+            this.kopírovatToolStripMenuItem.Text = "&Kopírovat";
+            // 
+            // vložitToolStripMenuItem
+            // 
+            this.vložitToolStripMenuItem.Name = "vložitToolStripMenuItem";
+            this.vložitToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.V)));
+            this.vložitToolStripMenuItem.Text = "V&ložit";
+            // 
+            // odstranitToolStripMenuItem
+            // 
+            this.odstranitToolStripMenuItem.Name = "odstranitToolStripMenuItem";
+            this.odstranitToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Delete)));
+            this.odstranitToolStripMenuItem.Text = "&Odstranit";
+            // 
+            // toolStripSeparator2
+            // 
+            this.toolStripSeparator2.Name = "toolStripSeparator2";
+            // 
+            // vybratVšeToolStripMenuItem
+            // 
+            this.vybratVšeToolStripMenuItem.Name = "vybratVšeToolStripMenuItem";
+            this.vybratVšeToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.A)));
+            this.vybratVšeToolStripMenuItem.Text = "Vybrat &vše";
+            // 
+            // člověkToolStripMenuItem
+            // 
+            this.člověkToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.přidatToolStripMenuItem,
+            this.určitVztahToolStripMenuItem,
+            this.odebratVztahToolStripMenuItem,
+            this.přemístitSpeciálníVztahToolStripMenuItem,
+            this.toolStripSeparator3,
+            this.velikostTučněToolStripMenuItem,
+            this.toolStripSeparator5,
+            this.jednoducháZměnaÚdajůToolStripMenuItem,
+            this.vlastnostiVztahůToolStripMenuItem,
+            this.vlastnostiToolStripMenuItem1});
+            this.člověkToolStripMenuItem.Name = "člověkToolStripMenuItem";
+            this.člověkToolStripMenuItem.Text = "Č&lověk";
+            // 
+            // přidatToolStripMenuItem
+            // 
+            this.přidatToolStripMenuItem.Name = "přidatToolStripMenuItem";
+            this.přidatToolStripMenuItem.Text = "&Přidat";
+            // 
+            // určitVztahToolStripMenuItem
+            // 
+            this.určitVztahToolStripMenuItem.Name = "určitVztahToolStripMenuItem";
+            this.určitVztahToolStripMenuItem.Text = "&Určit vztah";
+            // 
+            // odebratVztahToolStripMenuItem
+            // 
+            this.odebratVztahToolStripMenuItem.Name = "odebratVztahToolStripMenuItem";
+            this.odebratVztahToolStripMenuItem.Text = "O&debrat vztah";
+            // 
+            // přemístitSpeciálníVztahToolStripMenuItem
+            // 
+            this.přemístitSpeciálníVztahToolStripMenuItem.Name = "přemístitSpeciálníVztahToolStripMenuItem";
+            this.přemístitSpeciálníVztahToolStripMenuItem.Text = "Přemístit speciální vztah";
+            // 
+            // toolStripSeparator3
+            // 
+            this.toolStripSeparator3.Name = "toolStripSeparator3";
+            // 
+            // velikostTučněToolStripMenuItem
+            // 
+            this.velikostTučněToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.nejmenšíToolStripMenuItem,
+            this.menšíToolStripMenuItem,
+            this.normálníToolStripMenuItem2,
+            this.většíToolStripMenuItem,
+            this.největšíToolStripMenuItem,
+            this.toolStripSeparator4,
+            this.tučněToolStripMenuItem});
+            this.velikostTučněToolStripMenuItem.Name = "velikostTučněToolStripMenuItem";
+            this.velikostTučněToolStripMenuItem.Text = "Velikost a &tučné";
+            // 
+            // nejmenšíToolStripMenuItem
+            // 
+            this.nejmenšíToolStripMenuItem.Name = "nejmenšíToolStripMenuItem";
+            this.nejmenšíToolStripMenuItem.Text = "Nejmenší";
+            // 
+            // menšíToolStripMenuItem
+            // 
+            this.menšíToolStripMenuItem.Name = "menšíToolStripMenuItem";
+            this.menšíToolStripMenuItem.Text = "Menší";
+            // 
+            // normálníToolStripMenuItem2
+            // 
+            this.normálníToolStripMenuItem2.Name = "normálníToolStripMenuItem2";
+            this.normálníToolStripMenuItem2.Text = "Normální";
+            // 
+            // většíToolStripMenuItem
+            // 
+            this.většíToolStripMenuItem.Name = "většíToolStripMenuItem";
+            this.většíToolStripMenuItem.Text = "Větší";
+            // 
+            // největšíToolStripMenuItem
+            // 
+            this.největšíToolStripMenuItem.Name = "největšíToolStripMenuItem";
+            this.největšíToolStripMenuItem.Text = "Největší";
+            // 
+            // toolStripSeparator4
+            // 
+            this.toolStripSeparator4.Name = "toolStripSeparator4";
+            // 
+            // tučněToolStripMenuItem
+            // 
+            this.tučněToolStripMenuItem.Name = "tučněToolStripMenuItem";
+            this.tučněToolStripMenuItem.Text = "Tučně";
+            // 
+            // toolStripSeparator5
+            // 
+            this.toolStripSeparator5.Name = "toolStripSeparator5";
+            // 
+            // jednoducháZměnaÚdajůToolStripMenuItem
+            // 
+            this.jednoducháZměnaÚdajůToolStripMenuItem.Name = "jednoducháZměnaÚdajůToolStripMenuItem";
+            this.jednoducháZměnaÚdajůToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.F2)));
+            this.jednoducháZměnaÚdajůToolStripMenuItem.Text = "&Rychlá změna údajů";
+            // 
+            // vlastnostiVztahůToolStripMenuItem
+            // 
+            this.vlastnostiVztahůToolStripMenuItem.Name = "vlastnostiVztahůToolStripMenuItem";
+            this.vlastnostiVztahůToolStripMenuItem.Text = "Vlastnosti &vztahů";
+            // 
+            // vlastnostiToolStripMenuItem1
+            // 
+            this.vlastnostiToolStripMenuItem1.Name = "vlastnostiToolStripMenuItem1";
+            this.vlastnostiToolStripMenuItem1.Text = "&Vlastnosti\tEnter";
+            // 
+            // nástrojeToolStripMenuItem
+            // 
+            this.nástrojeToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.nastaveníProgramuToolStripMenuItem});
+            this.nástrojeToolStripMenuItem.Name = "nástrojeToolStripMenuItem";
+            this.nástrojeToolStripMenuItem.Text = "&Nástroje";
+            // 
+            // nastaveníProgramuToolStripMenuItem
+            // 
+            this.nastaveníProgramuToolStripMenuItem.Name = "nastaveníProgramuToolStripMenuItem";
+            this.nastaveníProgramuToolStripMenuItem.Text = "&Nastavení programu...";
+            this.nastaveníProgramuToolStripMenuItem.Click += new System.EventHandler(this.nastaveníProgramuToolStripMenuItem_Click);
+            // 
+            // toolStrip1
+            // 
+            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripButton20,
+            this.toolStripButton21,
+            this.toolStripSeparator6,
+            this.toolStripButton17,
+            this.toolStripButton18,
+            this.toolStripButton19,
+            this.toolStripSeparator7,
+            this.toolStripButton4,
+            this.toolStripButton5,
+            this.toolStripButton6,
+            this.toolStripButton7,
+            this.toolStripButton9,
+            this.toolStripButton10,
+            this.toolStripButton12,
+            this.toolStripButton27,
+            this.toolStripSeparator8,
+            this.toolStripButton8,
+            this.toolStripSplitButton3,
+            this.toolStripSeparator9,
+            this.toolStripButton11,
+            this.toolStripButton2});
+            this.toolStrip1.Location = new System.Drawing.Point(0, 24);
+            this.toolStrip1.Name = "toolStrip1";
+            this.toolStrip1.Size = new System.Drawing.Size(792, 25);
+            this.toolStrip1.TabIndex = 1;
+            // 
+            // toolStripButton20
+            // 
+            this.toolStripButton20.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton20.Name = "toolStripButton20";
+            this.toolStripButton20.Text = "Zpět";
+            // 
+            // toolStripButton21
+            // 
+            this.toolStripButton21.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton21.Name = "toolStripButton21";
+            this.toolStripButton21.Text = "Vpřed";
+            // 
+            // toolStripSeparator6
+            // 
+            this.toolStripSeparator6.Name = "toolStripSeparator6";
+            // 
+            // toolStripButton17
+            // 
+            this.toolStripButton17.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton17.Name = "toolStripButton17";
+            this.toolStripButton17.Text = "Vyjmout";
+            // 
+            // toolStripButton18
+            // 
+            this.toolStripButton18.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton18.Name = "toolStripButton18";
+            this.toolStripButton18.Text = "Kopírovat";
+            // 
+            // toolStripButton19
+            // 
+            this.toolStripButton19.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton19.Name = "toolStripButton19";
+            this.toolStripButton19.Text = "Vložit";
+            // 
+            // toolStripSeparator7
+            // 
+            this.toolStripSeparator7.Name = "toolStripSeparator7";
+            // 
+            // toolStripButton4
+            // 
+            this.toolStripButton4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton4.Name = "toolStripButton4";
+            this.toolStripButton4.Text = "Přidat partnera";
+            // 
+            // toolStripButton5
+            // 
+            this.toolStripButton5.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton5.Name = "toolStripButton5";
+            this.toolStripButton5.Text = "Přidat potomka";
+            // 
+            // toolStripButton6
+            // 
+            this.toolStripButton6.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton6.Name = "toolStripButton6";
+            this.toolStripButton6.Text = "Určit partnera";
+            // 
+            // toolStripButton7
+            // 
+            this.toolStripButton7.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton7.Name = "toolStripButton7";
+            this.toolStripButton7.Text = "Určit předka";
+            // 
+            // toolStripButton9
+            // 
+            this.toolStripButton9.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton9.Name = "toolStripButton9";
+            this.toolStripButton9.Text = "Speciální vztah čarou";
+            // 
+            // toolStripButton10
+            // 
+            this.toolStripButton10.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton10.Name = "toolStripButton10";
+            this.toolStripButton10.Text = "Speciální vztah nekonečnem";
+            // 
+            // toolStripButton12
+            // 
+            this.toolStripButton12.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton12.Name = "toolStripButton12";
+            this.toolStripButton12.Text = "Odebrat speciální vztah";
+            // 
+            // toolStripButton27
+            // 
+            this.toolStripButton27.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton27.Name = "toolStripButton27";
+            this.toolStripButton27.Text = "Přemístit speciální vztah";
+            // 
+            // toolStripSeparator8
+            // 
+            this.toolStripSeparator8.Name = "toolStripSeparator8";
+            // 
+            // toolStripButton8
+            // 
+            this.toolStripButton8.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton8.Name = "toolStripButton8";
+            this.toolStripButton8.Text = "Tučně";
+            // 
+            // toolStripSplitButton3
+            // 
+            this.toolStripSplitButton3.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.nejmenšíToolStripMenuItem1,
+            this.menšíToolStripMenuItem1,
+            this.normálníToolStripMenuItem3,
+            this.většíToolStripMenuItem2,
+            this.největšíToolStripMenuItem1});
+            this.toolStripSplitButton3.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripSplitButton3.Name = "toolStripSplitButton3";
+            this.toolStripSplitButton3.Text = "Velikost textu";
+            // 
+            // nejmenšíToolStripMenuItem1
+            // 
+            this.nejmenšíToolStripMenuItem1.Name = "nejmenšíToolStripMenuItem1";
+            this.nejmenšíToolStripMenuItem1.Text = "Nejmenší";
+            // 
+            // menšíToolStripMenuItem1
+            // 
+            this.menšíToolStripMenuItem1.Name = "menšíToolStripMenuItem1";
+            this.menšíToolStripMenuItem1.Text = "Menší";
+            // 
+            // normálníToolStripMenuItem3
+            // 
+            this.normálníToolStripMenuItem3.Name = "normálníToolStripMenuItem3";
+            this.normálníToolStripMenuItem3.Text = "Normální";
+            // 
+            // většíToolStripMenuItem2
+            // 
+            this.většíToolStripMenuItem2.Name = "většíToolStripMenuItem2";
+            this.většíToolStripMenuItem2.Text = "Větší";
+            // 
+            // největšíToolStripMenuItem1
+            // 
+            this.největšíToolStripMenuItem1.Name = "největšíToolStripMenuItem1";
+            this.největšíToolStripMenuItem1.Text = "Největší";
+            // 
+            // toolStripSeparator9
+            // 
+            this.toolStripSeparator9.Name = "toolStripSeparator9";
+            // 
+            // toolStripButton11
+            // 
+            this.toolStripButton11.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton11.Name = "toolStripButton11";
+            this.toolStripButton11.Text = "Vlastnosti vztahů";
+            // 
+            // toolStripButton2
+            // 
+            this.toolStripButton2.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton2.Name = "toolStripButton2";
+            this.toolStripButton2.Text = "Vlastnosti";
+            // 
+            // statusBar
+            // 
+            this.statusBar.Location = new System.Drawing.Point(0, 551);
+            this.statusBar.Name = "statusBar";
+            this.statusBar.Size = new System.Drawing.Size(792, 22);
+            this.statusBar.TabIndex = 3;
+            // 
+            // panelPlocha
+            // 
+            this.panelPlocha.AutoScroll = true;
+            this.panelPlocha.BackColor = System.Drawing.SystemColors.AppWorkspace;
+            this.panelPlocha.Controls.Add(this.panel);
+            this.panelPlocha.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelPlocha.Location = new System.Drawing.Point(0, 49);
+            this.panelPlocha.Name = "panelPlocha";
+            this.panelPlocha.Size = new System.Drawing.Size(792, 502);
+            this.panelPlocha.TabIndex = 2;
+            // 
+            // panel
+            // 
+            this.panel.BackColor = System.Drawing.Color.White;
+            this.panel.Location = new System.Drawing.Point(0, 0);
+            this.panel.MaximumSize = new System.Drawing.Size(30000, 30000);
+            this.panel.Name = "panel";
+            this.panel.Size = new System.Drawing.Size(3000, 1500);
+            this.panel.TabIndex = 0;
+            // 
+            // FormRP
+            // 
+            this.ClientSize = new System.Drawing.Size(792, 573);
+            this.Controls.Add(this.panelPlocha);
+            this.Controls.Add(this.statusBar);
+            this.Controls.Add(this.toolStrip1);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
+            this.Name = "FormRP";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.WindowsDefaultLocation;
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            this.toolStrip1.ResumeLayout(false);
+            this.toolStrip1.PerformLayout();
+            this.panelPlocha.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        public System.Windows.Forms.ToolStripMenuItem souborToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem konecToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem úpravyToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem zpětToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem vpředToolStripMenuItem;
+        public System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        public System.Windows.Forms.ToolStripMenuItem vyjmoutToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem kopírovatToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem vložitToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem odstranitToolStripMenuItem;
+        public System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        public System.Windows.Forms.ToolStripMenuItem vybratVšeToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem člověkToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem přidatToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem určitVztahToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem odebratVztahToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem přemístitSpeciálníVztahToolStripMenuItem;
+        public System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        public System.Windows.Forms.ToolStripMenuItem velikostTučněToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem nejmenšíToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem menšíToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem normálníToolStripMenuItem2;
+        public System.Windows.Forms.ToolStripMenuItem většíToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem největšíToolStripMenuItem;
+        public System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+        public System.Windows.Forms.ToolStripMenuItem tučněToolStripMenuItem;
+        public System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
+        public System.Windows.Forms.ToolStripMenuItem jednoducháZměnaÚdajůToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem vlastnostiVztahůToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem vlastnostiToolStripMenuItem1;
+        public System.Windows.Forms.ToolStripMenuItem nástrojeToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem nastaveníProgramuToolStripMenuItem;
+        public System.Windows.Forms.ToolStripButton toolStripButton20;
+        public System.Windows.Forms.ToolStripButton toolStripButton21;
+        public System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
+        public System.Windows.Forms.ToolStripButton toolStripButton17;
+        public System.Windows.Forms.ToolStripButton toolStripButton18;
+        public System.Windows.Forms.ToolStripButton toolStripButton19;
+        public System.Windows.Forms.ToolStripSeparator toolStripSeparator7;
+        public System.Windows.Forms.ToolStripButton toolStripButton4;
+        public System.Windows.Forms.ToolStripButton toolStripButton5;
+        public System.Windows.Forms.ToolStripButton toolStripButton6;
+        public System.Windows.Forms.ToolStripButton toolStripButton7;
+        public System.Windows.Forms.ToolStripButton toolStripButton9;
+        public System.Windows.Forms.ToolStripButton toolStripButton10;
+        public System.Windows.Forms.ToolStripButton toolStripButton12;
+        public System.Windows.Forms.ToolStripButton toolStripButton27;
+        public System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
+        public System.Windows.Forms.ToolStripButton toolStripButton8;
+        public System.Windows.Forms.ToolStripSplitButton toolStripSplitButton3;
+        public System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
+        public System.Windows.Forms.ToolStripButton toolStripButton11;
+        public System.Windows.Forms.ToolStripButton toolStripButton2;
+        public System.Windows.Forms.ToolStripMenuItem nejmenšíToolStripMenuItem1;
+        public System.Windows.Forms.ToolStripMenuItem menšíToolStripMenuItem1;
+        public System.Windows.Forms.ToolStripMenuItem normálníToolStripMenuItem3;
+        public System.Windows.Forms.ToolStripMenuItem většíToolStripMenuItem2;
+        public System.Windows.Forms.ToolStripMenuItem největšíToolStripMenuItem1;
+        public System.Windows.Forms.MenuStrip menuStrip1;
+        public System.Windows.Forms.ToolStrip toolStrip1;
+        public StavovyRadek statusBar;
+        public System.Windows.Forms.Panel panelPlocha;
+        public System.Windows.Forms.Panel panel;
+    }
+}

@@ -1,0 +1,10 @@
+namespace Rodokmen2
+{
+    /// <summary>
+    /// What Vlastnosti.KopirovatDoSchranky puts on the system clipboard.
+    /// </summary>
+    public enum TypKopirovani
+    {
+        text
+    }
+}
