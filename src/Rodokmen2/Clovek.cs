@@ -54,6 +54,16 @@ namespace Rodokmen2
         public bool panelRovnNakreslen;
         public bool PrekryvajiciSePanelRovn;
 
+        /// <summary>
+        /// Side of the symbol in tree units.
+        /// </summary>
+        public const int velikostZnaku = 30;
+        /// <summary>
+        /// Caption font sizes at zoom 1 for VelikostIndex 0 to 4.
+        /// </summary>
+        static readonly float[] velikostiPisma = new float[] { 6f, 7f, 8.25f, 10f, 12f };
+        static readonly Color barvaOznaceni = Color.LightSkyBlue;
+
         public Clovek(Pohlavi pohlavi, int x, int y, int predek, int partner, Panel panel, Nastav nastaveni, Datab databaze, int cislo)
         {
             this.pohlavi = pohlavi;
@@ -65,25 +75,371 @@ namespace Rodokmen2
             this.databaze = databaze;
             this.cislo = cislo;
             this.prep = new Prepocty(nastaveni);
-            this.panely = new Panely();
             for (int i = 0; i < hodnotyStr.Length; i++) hodnotyStr[i] = "";
+
+            // The line panels go in first, so the symbol and the caption stay above them.
+            panely = new Panely();
+            foreach (Panel cara in new Panel[] { panely.panelRovn, panely.panelHorni, panely.panelDolni })
+            {
+                cara.BackColor = Color.Black;
+                cara.Size = Size.Empty;
+                panel.Controls.Add(cara);
+            }
+            panely.panelVztah.Size = Size.Empty;
+            panely.panelKPredkum.Size = Size.Empty;
+            panel.Controls.Add(panely.panelVztah);
+            panel.Controls.Add(panely.panelKPredkum);
+            foreach (Panel p in new Panel[] { panely.panelZnak, panely.panelPopis })
+            {
+                p.BackColor = Color.White;
+                p.MouseDown += delegate(object o, MouseEventArgs e) { this.databaze.formRP.OsobaMouseDown(this, e); };
+                p.MouseMove += delegate(object o, MouseEventArgs e) { this.databaze.formRP.OsobaMouseMove(this, e); };
+                p.MouseUp += delegate(object o, MouseEventArgs e) { this.databaze.formRP.OsobaMouseUp(this, e); };
+                panel.Controls.Add(p);
+                p.BringToFront();
+            }
+            panely.panelZnak.Paint += delegate(object o, PaintEventArgs e) { KresliZnak(e.Graphics); };
+            panely.panelPopis.Paint += delegate(object o, PaintEventArgs e) { KresliPopis(e.Graphics); };
+            Umisti();
         }
 
         public bool Oznaceno
         {
             get { return oznaceno; }
-            set { oznaceno = value; }
+            set
+            {
+                if (oznaceno == value) return;
+                oznaceno = value;
+                if (panely != null)
+                {
+                    panely.panelZnak.Invalidate();
+                    panely.panelPopis.Invalidate();
+                }
+            }
         }
 
-        public void KrZnak(Graphics g, bool jenZmeny, bool zPrekresleni) { }
-        public void KrPopis(Graphics g, bool jenZmeny, bool zPrekresleni) { }
-        public void KrRovn(Graphics g, bool zPrekresleni) { }
-        public void KrHorni(Graphics g, bool zPrekresleni) { }
-        public void NastavitPriznakyNenakresleno() { }
-        public void ZneplatniSpojCaru() { }
-        public void SmazPanely() { }
-        public void ZneviditelniCary() { }
-        public bool JsemVeVzdKonfliktu() { return false; }
-        public void PrepisUdaje(Clovek zdroj, bool vcetneVztahuKPredkum) { }
+        #region Údaje
+
+        /// <summary>
+        /// The caption: the names, the surname with the birth surname, and the two dates.
+        /// </summary>
+        public string[] RadkyPopisu()
+        {
+            ArrayList radky = new ArrayList();
+            string prijmeni = hodnotyStr[4];
+            if (hodnotyStr[3].Trim() != "" && hodnotyStr[3].Trim() != hodnotyStr[4].Trim())
+                prijmeni = Spoj(prijmeni, "roz. " + hodnotyStr[3]);
+            foreach (string radek in new string[] { Spoj(Spoj(hodnotyStr[0], hodnotyStr[1]), hodnotyStr[2]), prijmeni.Trim(),
+                Datum(0) == "" ? "" : "* " + Datum(0), Datum(1) == "" ? "" : "† " + Datum(1) })
+            {
+                if (radek != "") radky.Add(radek.Replace('\r', ' ').Replace('\n', ' '));
+            }
+            return (string[])radky.ToArray(typeof(string));
+        }
+
+        static string Spoj(string a, string b)
+        {
+            return (a.Trim() + " " + b.Trim()).Trim();
+        }
+
+        /// <summary>
+        /// Date i of Popisky.vlastDatumu: 0 birth, 1 death.
+        /// </summary>
+        public string Datum(int i)
+        {
+            return hodnotyStr[Popisky.pocetVlastOsoby + i].Trim();
+        }
+
+        public bool Mrtvy { get { return Datum(1) != ""; } }
+
+        /// <summary>
+        /// A date as the user wrote it, or at least its four-digit year; false when there is none.
+        /// </summary>
+        public static bool ZjistiDatum(string text, out DateTime datum)
+        {
+            if (DateTime.TryParse(text, System.Globalization.CultureInfo.GetCultureInfo("cs-CZ"), System.Globalization.DateTimeStyles.None, out datum))
+                return true;
+            System.Text.RegularExpressions.Match rok = System.Text.RegularExpressions.Regex.Match(text, @"\b\d{4}\b");
+            if (rok.Success && int.Parse(rok.Value) > 0)
+            {
+                datum = new DateTime(int.Parse(rok.Value), 1, 1);
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Whole years from birth to death or to today; -1 when the birth date is not known.
+        /// </summary>
+        public int Vek()
+        {
+            DateTime narozeni, konec;
+            if (!ZjistiDatum(Datum(0), out narozeni)) return -1;
+            if (!Mrtvy || !ZjistiDatum(Datum(1), out konec)) konec = DateTime.Today;
+            int vek = konec.Year - narozeni.Year;
+            if (konec < narozeni.AddYears(vek)) vek--;
+            return vek;
+        }
+
+        /// <summary>
+        /// Takes over the data of zdroj, and its place when vcetnePozice; the number, the links
+        /// computed from the tree and the selection stay.
+        /// </summary>
+        public void PrepisUdaje(Clovek zdroj, bool vcetnePozice)
+        {
+            pohlavi = zdroj.pohlavi;
+            if (vcetnePozice)
+            {
+                x = zdroj.x;
+                y = zdroj.y;
+            }
+            predek = zdroj.predek;
+            partner = zdroj.partner;
+            hodnotyStr = (string[])zdroj.hodnotyStr.Clone();
+            if (zdroj.obrazky != null)
+                obrazky = zdroj.obrazky;
+            popisKPredkum = zdroj.popisKPredkum;
+            poznamkyKPredkum = zdroj.poznamkyKPredkum;
+            zobrazitPopisKpredkum = zdroj.zobrazitPopisKpredkum;
+            zobrazitPoznamkyKPredkum = zdroj.zobrazitPoznamkyKPredkum;
+            barvaKPredkum = zdroj.barvaKPredkum;
+            zarovnaniKPredkum = zdroj.zarovnaniKPredkum;
+            prep.VelikostIndex = zdroj.prep.VelikostIndex;
+            prep.tucne = zdroj.prep.tucne;
+        }
+
+        /// <summary>
+        /// True when another person's symbol lies closer than two symbols in both directions.
+        /// </summary>
+        public bool JsemVeVzdKonfliktu()
+        {
+            for (int i = 0; i < databaze.pocetLidi; i++)
+            {
+                Clovek jiny = databaze[i];
+                if (jiny != this && Math.Abs(jiny.x - x) < 2 * velikostZnaku && Math.Abs(jiny.y - y) < 2 * velikostZnaku)
+                    return true;
+            }
+            return false;
+        }
+
+        #endregion
+
+        #region Kreslení
+
+        Font Pismo(float nasobek)
+        {
+            float velikost = (float)(velikostiPisma[prep.VelikostIndex] * prep.nastaveni.zvetseni * nasobek);
+            return new Font(prep.nastaveni.font, Math.Max(1f, velikost), prep.tucne ? FontStyle.Bold : FontStyle.Regular);
+        }
+
+        /// <summary>
+        /// Places the symbol at x, y of the tree at the current zoom, and the caption centred
+        /// under it.
+        /// </summary>
+        void Umisti()
+        {
+            int strana = prep.pozice(velikostZnaku);
+            panely.panelZnak.Bounds = new Rectangle(prep.pozice(x), prep.pozice(y), strana, strana);
+            string[] radky = RadkyPopisu();
+            Size velikost = Size.Empty;
+            if (radky.Length > 0)
+            {
+                using (Font pismo = Pismo(1f))
+                {
+                    velikost = TextRenderer.MeasureText(string.Join("\n", radky), pismo);
+                }
+            }
+            panely.panelPopis.Bounds = new Rectangle(panely.panelZnak.Left + (strana - velikost.Width) / 2,
+                panely.panelZnak.Bottom + prep.pozice(2), velikost.Width, velikost.Height);
+        }
+
+        void KresliZnak(Graphics g)
+        {
+            int s = panely.panelZnak.Width - 1;
+            g.Clear(oznaceno ? barvaOznaceni : Color.White);
+            g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+            using (Pen pero = new Pen(Color.Black, Math.Max(1, prep.pozice(2))))
+            {
+                int o = (int)pero.Width / 2;
+                switch (pohlavi)
+                {
+                    case Pohlavi.muž:
+                        g.DrawRectangle(pero, o, o, s - 2 * o, s - 2 * o);
+                        break;
+                    case Pohlavi.žena:
+                        g.DrawEllipse(pero, o, o, s - 2 * o, s - 2 * o);
+                        break;
+                    case Pohlavi.neznámé:
+                        g.DrawPolygon(pero, new Point[] { new Point(s / 2, o), new Point(s - o, s / 2), new Point(s / 2, s - o), new Point(o, s / 2) });
+                        break;
+                    default:
+                        g.DrawPolygon(pero, new Point[] { new Point(s / 2, o), new Point(s - o, s - o), new Point(o, s - o) });
+                        break;
+                }
+                if (prep.nastaveni.skrtatMrtve && Mrtvy)
+                {
+                    g.DrawLine(pero, 0, 0, s, s);
+                    g.DrawLine(pero, s, 0, 0, s);
+                }
+            }
+            int vek = prep.nastaveni.vekVeZnaku ? Vek() : -1;
+            if (vek >= 0)
+            {
+                using (Font pismo = Pismo(0.9f))
+                {
+                    TextRenderer.DrawText(g, vek.ToString(), pismo, new Rectangle(0, 0, s + 1, s + 1), Color.Black,
+                        TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
+                }
+            }
+        }
+
+        void KresliPopis(Graphics g)
+        {
+            g.Clear(oznaceno ? barvaOznaceni : Color.White);
+            using (Font pismo = Pismo(1f))
+            {
+                TextRenderer.DrawText(g, string.Join("\n", RadkyPopisu()), pismo, new Rectangle(Point.Empty, panely.panelPopis.Size),
+                    Color.Black, TextFormatFlags.HorizontalCenter);
+            }
+        }
+
+        /// <summary>
+        /// Places and draws the symbol; g is disposed.
+        /// </summary>
+        public void KrZnak(Graphics g, bool castecne, bool zPrekresleni)
+        {
+            Umisti();
+            KresliZnak(g);
+            g.Dispose();
+        }
+
+        /// <summary>
+        /// Places and draws the caption; g is disposed.
+        /// </summary>
+        public void KrPopis(Graphics g, bool castecne, bool zPrekresleni)
+        {
+            Umisti();
+            KresliPopis(g);
+            g.Dispose();
+        }
+
+        int TloustkaCary { get { return Math.Max(1, prep.pozice(2)); } }
+        int StredX { get { return panely.panelZnak.Left + panely.panelZnak.Width / 2; } }
+
+        /// <summary>
+        /// The member of the partner group with the lowest number draws the group's line.
+        /// </summary>
+        Clovek KresliciSkupiny()
+        {
+            Clovek kreslici = this;
+            for (int i = 0; i < pocetPartneru; i++)
+                if (partneri[i] < kreslici.cislo) kreslici = databaze[partneri[i]];
+            return kreslici;
+        }
+
+        /// <summary>
+        /// The partner group's line runs under the captions of the partners, across the partners'
+        /// and the children's symbols; each partner has a line down to it from the caption. g is
+        /// disposed.
+        /// </summary>
+        public void KrRovn(Graphics g, bool zPrekresleni)
+        {
+            g.Dispose();
+            Clovek kreslici = KresliciSkupiny();
+            if (kreslici != this)
+            {
+                panely.panelRovn.Size = Size.Empty;
+                if (!kreslici.panelRovnNakreslen)
+                    kreslici.KrRovn(kreslici.panely.panelRovn.CreateGraphics(), zPrekresleni);
+                return;
+            }
+            int t = TloustkaCary;
+            int yCary = 0, xMin = StredX, xMax = StredX;
+            for (int i = 0; i < pocetPartneru; i++)
+            {
+                Clovek clen = databaze[partneri[i]];
+                yCary = Math.Max(yCary, clen.panely.panelPopis.Bottom + prep.pozice(10));
+                xMin = Math.Min(xMin, clen.StredX);
+                xMax = Math.Max(xMax, clen.StredX);
+            }
+            foreach (int potomek in potomci)
+            {
+                xMin = Math.Min(xMin, databaze[potomek].StredX);
+                xMax = Math.Max(xMax, databaze[potomek].StredX);
+            }
+            bool cara = pocetPartneru > 1 || potomci.Length > 0;
+            panely.panelRovn.Bounds = cara ? new Rectangle(xMin - t / 2, yCary, xMax - xMin + t, t) : Rectangle.Empty;
+            panely.panelRovn.BackColor = PrekryvajiciSePanelRovn ? Color.Red : Color.Black;
+            for (int i = 0; i < pocetPartneru; i++)
+            {
+                Clovek clen = databaze[partneri[i]];
+                int odkud = clen.panely.panelPopis.Height > 0 ? clen.panely.panelPopis.Bottom : clen.panely.panelZnak.Bottom;
+                clen.panely.panelDolni.Bounds = cara ? new Rectangle(clen.StredX - t / 2, odkud, t, yCary - odkud) : Rectangle.Empty;
+                clen.panelRovnNakreslen = true;
+            }
+            foreach (int potomek in potomci)
+                databaze[potomek].UmistiHorni();
+        }
+
+        /// <summary>
+        /// The line from the symbol up to the parents' line.
+        /// </summary>
+        void UmistiHorni()
+        {
+            if (predek == -1)
+            {
+                panely.panelHorni.Size = Size.Empty;
+                return;
+            }
+            Rectangle cara = databaze[predek].KresliciSkupiny().panely.panelRovn.Bounds;
+            int t = TloustkaCary;
+            int horni = Math.Min(cara.Top, panely.panelZnak.Top);
+            int dolni = Math.Max(cara.Bottom, panely.panelZnak.Top);
+            panely.panelHorni.Bounds = new Rectangle(StredX - t / 2, horni, t, dolni - horni);
+        }
+
+        /// <summary>
+        /// Places the line up to the parents' line; g is disposed.
+        /// </summary>
+        public void KrHorni(Graphics g, bool zPrekresleni)
+        {
+            g.Dispose();
+            UmistiHorni();
+        }
+
+        public void NastavitPriznakyNenakresleno()
+        {
+            panelRovnNakreslen = false;
+        }
+
+        /// <summary>
+        /// The group's line has to be laid out again.
+        /// </summary>
+        public void ZneplatniSpojCaru()
+        {
+            panelRovnNakreslen = false;
+        }
+
+        /// <summary>
+        /// Takes the lines away until the next redraw, e.g. while the person is being dragged.
+        /// </summary>
+        public void ZneviditelniCary()
+        {
+            panely.panelRovn.Size = Size.Empty;
+            panely.panelHorni.Size = Size.Empty;
+            panely.panelDolni.Size = Size.Empty;
+        }
+
+        /// <summary>
+        /// Empties all panels before they are laid out anew, e.g. at another zoom.
+        /// </summary>
+        public void SmazPanely()
+        {
+            ZneviditelniCary();
+            panely.panelVztah.Size = Size.Empty;
+            panely.panelKPredkum.Size = Size.Empty;
+        }
+
+        #endregion
     }
 }

@@ -77,6 +77,23 @@ namespace Rodokmen2 {
             this.normálníToolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
             this.většíToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.největšíToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.novaOsobaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mužToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ženaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.neznáméToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zvířeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zobrazeníToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.přiblížitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.oddálitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripButton13 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton14 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton15 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton16 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripButton22 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButton23 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator11 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripButton24 = new System.Windows.Forms.ToolStripButton();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.statusBar = new StavovyRadek();
@@ -93,6 +110,7 @@ namespace Rodokmen2 {
             this.souborToolStripMenuItem,
             this.úpravyToolStripMenuItem,
             this.člověkToolStripMenuItem,
+            this.zobrazeníToolStripMenuItem,
             this.nástrojeToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -133,12 +151,14 @@ namespace Rodokmen2 {
             this.zpětToolStripMenuItem.Name = "zpětToolStripMenuItem";
             this.zpětToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Z)));
             this.zpětToolStripMenuItem.Text = "&Zpět";
+            this.zpětToolStripMenuItem.Click += new System.EventHandler(this.zpět_Click);
             // 
             // vpředToolStripMenuItem
             // 
             this.vpředToolStripMenuItem.Name = "vpředToolStripMenuItem";
             this.vpředToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Y)));
             this.vpředToolStripMenuItem.Text = "&Vpřed";
+            this.vpředToolStripMenuItem.Click += new System.EventHandler(this.vpřed_Click);
             // 
             // toolStripSeparator1
             // 
@@ -149,24 +169,28 @@ namespace Rodokmen2 {
             this.vyjmoutToolStripMenuItem.Name = "vyjmoutToolStripMenuItem";
             this.vyjmoutToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.X)));
             this.vyjmoutToolStripMenuItem.Text = "Vyj&mout";
+            this.vyjmoutToolStripMenuItem.Click += new System.EventHandler(this.vyjmout_Click);
             // 
             // kopírovatToolStripMenuItem
             // 
             this.kopírovatToolStripMenuItem.Name = "kopírovatToolStripMenuItem";
             this.kopírovatToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.C)));
             this.kopírovatToolStripMenuItem.Text = "&Kopírovat";
+            this.kopírovatToolStripMenuItem.Click += new System.EventHandler(this.kopírovat_Click);
             // 
             // vložitToolStripMenuItem
             // 
             this.vložitToolStripMenuItem.Name = "vložitToolStripMenuItem";
             this.vložitToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.V)));
             this.vložitToolStripMenuItem.Text = "V&ložit";
+            this.vložitToolStripMenuItem.Click += new System.EventHandler(this.vložit_Click);
             // 
             // odstranitToolStripMenuItem
             // 
             this.odstranitToolStripMenuItem.Name = "odstranitToolStripMenuItem";
             this.odstranitToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Delete)));
             this.odstranitToolStripMenuItem.Text = "&Odstranit";
+            this.odstranitToolStripMenuItem.Click += new System.EventHandler(this.odstranit_Click);
             // 
             // toolStripSeparator2
             // 
@@ -177,10 +201,12 @@ namespace Rodokmen2 {
             this.vybratVšeToolStripMenuItem.Name = "vybratVšeToolStripMenuItem";
             this.vybratVšeToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.A)));
             this.vybratVšeToolStripMenuItem.Text = "Vybrat &vše";
+            this.vybratVšeToolStripMenuItem.Click += new System.EventHandler(this.vybratVše_Click);
             // 
             // člověkToolStripMenuItem
             // 
             this.člověkToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.novaOsobaToolStripMenuItem,
             this.přidatToolStripMenuItem,
             this.určitVztahToolStripMenuItem,
             this.odebratVztahToolStripMenuItem,
@@ -235,26 +261,31 @@ namespace Rodokmen2 {
             // 
             this.nejmenšíToolStripMenuItem.Name = "nejmenšíToolStripMenuItem";
             this.nejmenšíToolStripMenuItem.Text = "Nejmenší";
+            this.nejmenšíToolStripMenuItem.Click += new System.EventHandler(this.velikostPisma_Click);
             // 
             // menšíToolStripMenuItem
             // 
             this.menšíToolStripMenuItem.Name = "menšíToolStripMenuItem";
             this.menšíToolStripMenuItem.Text = "Menší";
+            this.menšíToolStripMenuItem.Click += new System.EventHandler(this.velikostPisma_Click);
             // 
             // normálníToolStripMenuItem2
             // 
             this.normálníToolStripMenuItem2.Name = "normálníToolStripMenuItem2";
             this.normálníToolStripMenuItem2.Text = "Normální";
+            this.normálníToolStripMenuItem2.Click += new System.EventHandler(this.velikostPisma_Click);
             // 
             // většíToolStripMenuItem
             // 
             this.většíToolStripMenuItem.Name = "většíToolStripMenuItem";
             this.většíToolStripMenuItem.Text = "Větší";
+            this.většíToolStripMenuItem.Click += new System.EventHandler(this.velikostPisma_Click);
             // 
             // největšíToolStripMenuItem
             // 
             this.největšíToolStripMenuItem.Name = "největšíToolStripMenuItem";
             this.největšíToolStripMenuItem.Text = "Největší";
+            this.největšíToolStripMenuItem.Click += new System.EventHandler(this.velikostPisma_Click);
             // 
             // toolStripSeparator4
             // 
@@ -264,6 +295,7 @@ namespace Rodokmen2 {
             // 
             this.tučněToolStripMenuItem.Name = "tučněToolStripMenuItem";
             this.tučněToolStripMenuItem.Text = "Tučně";
+            this.tučněToolStripMenuItem.Click += new System.EventHandler(this.tučně_Click);
             // 
             // toolStripSeparator5
             // 
@@ -301,12 +333,21 @@ namespace Rodokmen2 {
             // toolStrip1
             // 
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripButton13,
+            this.toolStripButton14,
+            this.toolStripButton15,
+            this.toolStripButton16,
+            this.toolStripSeparator10,
+            this.toolStripButton22,
+            this.toolStripButton23,
+            this.toolStripSeparator11,
             this.toolStripButton20,
             this.toolStripButton21,
             this.toolStripSeparator6,
             this.toolStripButton17,
             this.toolStripButton18,
             this.toolStripButton19,
+            this.toolStripButton24,
             this.toolStripSeparator7,
             this.toolStripButton4,
             this.toolStripButton5,
@@ -323,6 +364,7 @@ namespace Rodokmen2 {
             this.toolStripButton11,
             this.toolStripButton2});
             this.toolStrip1.Location = new System.Drawing.Point(0, 24);
+            this.toolStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(792, 25);
             this.toolStrip1.TabIndex = 1;
@@ -332,12 +374,14 @@ namespace Rodokmen2 {
             this.toolStripButton20.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton20.Name = "toolStripButton20";
             this.toolStripButton20.Text = "Zpět";
+            this.toolStripButton20.Click += new System.EventHandler(this.zpět_Click);
             // 
             // toolStripButton21
             // 
             this.toolStripButton21.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton21.Name = "toolStripButton21";
             this.toolStripButton21.Text = "Vpřed";
+            this.toolStripButton21.Click += new System.EventHandler(this.vpřed_Click);
             // 
             // toolStripSeparator6
             // 
@@ -348,18 +392,21 @@ namespace Rodokmen2 {
             this.toolStripButton17.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton17.Name = "toolStripButton17";
             this.toolStripButton17.Text = "Vyjmout";
+            this.toolStripButton17.Click += new System.EventHandler(this.vyjmout_Click);
             // 
             // toolStripButton18
             // 
             this.toolStripButton18.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton18.Name = "toolStripButton18";
             this.toolStripButton18.Text = "Kopírovat";
+            this.toolStripButton18.Click += new System.EventHandler(this.kopírovat_Click);
             // 
             // toolStripButton19
             // 
             this.toolStripButton19.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton19.Name = "toolStripButton19";
             this.toolStripButton19.Text = "Vložit";
+            this.toolStripButton19.Click += new System.EventHandler(this.vložit_Click);
             // 
             // toolStripSeparator7
             // 
@@ -422,6 +469,7 @@ namespace Rodokmen2 {
             this.toolStripButton8.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton8.Name = "toolStripButton8";
             this.toolStripButton8.Text = "Tučně";
+            this.toolStripButton8.Click += new System.EventHandler(this.tučně_Click);
             // 
             // toolStripSplitButton3
             // 
@@ -439,26 +487,31 @@ namespace Rodokmen2 {
             // 
             this.nejmenšíToolStripMenuItem1.Name = "nejmenšíToolStripMenuItem1";
             this.nejmenšíToolStripMenuItem1.Text = "Nejmenší";
+            this.nejmenšíToolStripMenuItem1.Click += new System.EventHandler(this.velikostPisma_Click);
             // 
             // menšíToolStripMenuItem1
             // 
             this.menšíToolStripMenuItem1.Name = "menšíToolStripMenuItem1";
             this.menšíToolStripMenuItem1.Text = "Menší";
+            this.menšíToolStripMenuItem1.Click += new System.EventHandler(this.velikostPisma_Click);
             // 
             // normálníToolStripMenuItem3
             // 
             this.normálníToolStripMenuItem3.Name = "normálníToolStripMenuItem3";
             this.normálníToolStripMenuItem3.Text = "Normální";
+            this.normálníToolStripMenuItem3.Click += new System.EventHandler(this.velikostPisma_Click);
             // 
             // většíToolStripMenuItem2
             // 
             this.většíToolStripMenuItem2.Name = "většíToolStripMenuItem2";
             this.většíToolStripMenuItem2.Text = "Větší";
+            this.většíToolStripMenuItem2.Click += new System.EventHandler(this.velikostPisma_Click);
             // 
             // největšíToolStripMenuItem1
             // 
             this.největšíToolStripMenuItem1.Name = "největšíToolStripMenuItem1";
             this.největšíToolStripMenuItem1.Text = "Největší";
+            this.největšíToolStripMenuItem1.Click += new System.EventHandler(this.velikostPisma_Click);
             // 
             // toolStripSeparator9
             // 
@@ -475,6 +528,117 @@ namespace Rodokmen2 {
             this.toolStripButton2.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton2.Name = "toolStripButton2";
             this.toolStripButton2.Text = "Vlastnosti";
+            // 
+            // novaOsobaToolStripMenuItem
+            // 
+            this.novaOsobaToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mužToolStripMenuItem,
+            this.ženaToolStripMenuItem,
+            this.neznáméToolStripMenuItem,
+            this.zvířeToolStripMenuItem});
+            this.novaOsobaToolStripMenuItem.Name = "novaOsobaToolStripMenuItem";
+            this.novaOsobaToolStripMenuItem.Text = "&Nová osoba";
+            // 
+            // mužToolStripMenuItem
+            // 
+            this.mužToolStripMenuItem.Name = "mužToolStripMenuItem";
+            this.mužToolStripMenuItem.Text = "&Muž";
+            this.mužToolStripMenuItem.Click += new System.EventHandler(this.muž_Click);
+            // 
+            // ženaToolStripMenuItem
+            // 
+            this.ženaToolStripMenuItem.Name = "ženaToolStripMenuItem";
+            this.ženaToolStripMenuItem.Text = "Ž&ena";
+            this.ženaToolStripMenuItem.Click += new System.EventHandler(this.žena_Click);
+            // 
+            // neznáméToolStripMenuItem
+            // 
+            this.neznáméToolStripMenuItem.Name = "neznáméToolStripMenuItem";
+            this.neznáméToolStripMenuItem.Text = "&Neznámé";
+            this.neznáméToolStripMenuItem.Click += new System.EventHandler(this.neznámé_Click);
+            // 
+            // zvířeToolStripMenuItem
+            // 
+            this.zvířeToolStripMenuItem.Name = "zvířeToolStripMenuItem";
+            this.zvířeToolStripMenuItem.Text = "&Zvíře";
+            this.zvířeToolStripMenuItem.Click += new System.EventHandler(this.zvíře_Click);
+            // 
+            // zobrazeníToolStripMenuItem
+            // 
+            this.zobrazeníToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.přiblížitToolStripMenuItem,
+            this.oddálitToolStripMenuItem});
+            this.zobrazeníToolStripMenuItem.Name = "zobrazeníToolStripMenuItem";
+            this.zobrazeníToolStripMenuItem.Text = "&Zobrazení";
+            // 
+            // přiblížitToolStripMenuItem
+            // 
+            this.přiblížitToolStripMenuItem.Name = "přiblížitToolStripMenuItem";
+            this.přiblížitToolStripMenuItem.Text = "&Přiblížit";
+            this.přiblížitToolStripMenuItem.Click += new System.EventHandler(this.přiblížit_Click);
+            // 
+            // oddálitToolStripMenuItem
+            // 
+            this.oddálitToolStripMenuItem.Name = "oddálitToolStripMenuItem";
+            this.oddálitToolStripMenuItem.Text = "&Oddálit";
+            this.oddálitToolStripMenuItem.Click += new System.EventHandler(this.oddálit_Click);
+            // 
+            // toolStripButton13
+            // 
+            this.toolStripButton13.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton13.Name = "toolStripButton13";
+            this.toolStripButton13.Text = "Muž";
+            this.toolStripButton13.Click += new System.EventHandler(this.muž_Click);
+            // 
+            // toolStripButton14
+            // 
+            this.toolStripButton14.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton14.Name = "toolStripButton14";
+            this.toolStripButton14.Text = "Žena";
+            this.toolStripButton14.Click += new System.EventHandler(this.žena_Click);
+            // 
+            // toolStripButton15
+            // 
+            this.toolStripButton15.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton15.Name = "toolStripButton15";
+            this.toolStripButton15.Text = "Neznámé";
+            this.toolStripButton15.Click += new System.EventHandler(this.neznámé_Click);
+            // 
+            // toolStripButton16
+            // 
+            this.toolStripButton16.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton16.Name = "toolStripButton16";
+            this.toolStripButton16.Text = "Zvíře";
+            this.toolStripButton16.Click += new System.EventHandler(this.zvíře_Click);
+            // 
+            // toolStripSeparator10
+            // 
+            this.toolStripSeparator10.Name = "toolStripSeparator10";
+            // 
+            // toolStripButton22
+            // 
+            this.toolStripButton22.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton22.Name = "toolStripButton22";
+            this.toolStripButton22.Text = "Přiblížit";
+            this.toolStripButton22.Click += new System.EventHandler(this.přiblížit_Click);
+            // 
+            // toolStripButton23
+            // 
+            this.toolStripButton23.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton23.Name = "toolStripButton23";
+            this.toolStripButton23.Text = "Oddálit";
+            this.toolStripButton23.Click += new System.EventHandler(this.oddálit_Click);
+            // 
+            // toolStripSeparator11
+            // 
+            this.toolStripSeparator11.Name = "toolStripSeparator11";
+            // 
+            // toolStripButton24
+            // 
+            this.toolStripButton24.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton24.Name = "toolStripButton24";
+            this.toolStripButton24.Text = "Odstranit";
+            this.toolStripButton24.Click += new System.EventHandler(this.odstranit_Click);
             // 
             // statusBar
             // 
@@ -502,6 +666,7 @@ namespace Rodokmen2 {
             this.panel.Name = "panel";
             this.panel.Size = new System.Drawing.Size(3000, 1500);
             this.panel.TabIndex = 0;
+            this.panel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panel_MouseDown);
             // 
             // FormRP
             // 
@@ -582,6 +747,23 @@ namespace Rodokmen2 {
         public System.Windows.Forms.ToolStripMenuItem normálníToolStripMenuItem3;
         public System.Windows.Forms.ToolStripMenuItem většíToolStripMenuItem2;
         public System.Windows.Forms.ToolStripMenuItem největšíToolStripMenuItem1;
+        public System.Windows.Forms.ToolStripMenuItem novaOsobaToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem mužToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem ženaToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem neznáméToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem zvířeToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem zobrazeníToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem přiblížitToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem oddálitToolStripMenuItem;
+        public System.Windows.Forms.ToolStripButton toolStripButton13;
+        public System.Windows.Forms.ToolStripButton toolStripButton14;
+        public System.Windows.Forms.ToolStripButton toolStripButton15;
+        public System.Windows.Forms.ToolStripButton toolStripButton16;
+        public System.Windows.Forms.ToolStripSeparator toolStripSeparator10;
+        public System.Windows.Forms.ToolStripButton toolStripButton22;
+        public System.Windows.Forms.ToolStripButton toolStripButton23;
+        public System.Windows.Forms.ToolStripSeparator toolStripSeparator11;
+        public System.Windows.Forms.ToolStripButton toolStripButton24;
         public System.Windows.Forms.MenuStrip menuStrip1;
         public System.Windows.Forms.ToolStrip toolStrip1;
         public StavovyRadek statusBar;

@@ -295,7 +295,7 @@ namespace Rodokmen2
             panelPrepisPolozku = new PanelPrepisPolozku(this);
             panel.Controls.Add(panelPrepisPolozku);
             panel.Size = nastaveni.VelikostPaneluPrepoctena;
-            databaze.NastavDostupnostTlacitekVlozitAtdCloveci();
+            ZmenaOznaceni();
             databaze.NastavDostupnostTlacitekVpredZpet();
         }
 
@@ -333,10 +333,218 @@ namespace Rodokmen2
         }
 
         /// <summary>
-        /// 0 zooms in, 1 zooms out, 2 shows the tree again at the current level.
+        /// 0 zooms in, 1 zooms out, 2 shows the tree again at the current level. The point of the
+        /// tree in the middle of the visible area stays there.
         /// </summary>
         public void Zoom(int smer)
         {
+            if (databaze == null) return;
+            double stareZvetseni = nastaveni.zvetseni;
+            Size pulka = new Size(panelPlocha.ClientSize.Width / 2, panelPlocha.ClientSize.Height / 2);
+            PointF stred = new PointF((float)((pulka.Width - PanelPozice.X) / stareZvetseni), (float)((pulka.Height - PanelPozice.Y) / stareZvetseni));
+            if (smer == 0) nastaveni.Mocnitel++;
+            if (smer == 1) nastaveni.Mocnitel--;
+            panel.Size = nastaveni.VelikostPaneluPrepoctena;
+            NastavPoziciPanelu();
+            databaze.PrekresliZoom();
+            PanelPozice = new Point(pulka.Width - (int)(stred.X * nastaveni.zvetseni), pulka.Height - (int)(stred.Y * nastaveni.zvetseni));
+        }
+
+        #region Myš
+
+        bool tahnuti;
+        Point tahnutiOdkud;
+        Size tahnutiPosunuto;
+        Krok krokPresunu;
+
+        /// <summary>
+        /// A click selects the person (Ctrl adds or takes it away) and starts dragging the selected
+        /// people.
+        /// </summary>
+        public void OsobaMouseDown(Clovek clovek, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Left) return;
+            if ((ModifierKeys & Keys.Control) == Keys.Control)
+                clovek.Oznaceno = !clovek.Oznaceno;
+            else if (!clovek.Oznaceno)
+                databaze.OdznacitKrome(clovek.cislo);
+            ZmenaOznaceni();
+            if (!clovek.Oznaceno) return;
+            tahnuti = true;
+            tahnutiOdkud = Control.MousePosition;
+            tahnutiPosunuto = Size.Empty;
+            krokPresunu = databaze.KrokZOznacenych("Přesun osob");
+        }
+
+        /// <summary>
+        /// Moves the selected people by whole steps of the grid nastaveni.mriz.
+        /// </summary>
+        public void OsobaMouseMove(Clovek clovek, MouseEventArgs e)
+        {
+            if (!tahnuti) return;
+            Point mys = Control.MousePosition;
+            int mriz = Math.Max(1, nastaveni.mriz);
+            Size posun = new Size(
+                (int)Math.Round((mys.X - tahnutiOdkud.X) / nastaveni.zvetseni / mriz) * mriz,
+                (int)Math.Round((mys.Y - tahnutiOdkud.Y) / nastaveni.zvetseni / mriz) * mriz);
+            if (posun == tahnutiPosunuto) return;
+            if (!databaze.presun)
+            {
+                databaze.presun = true;
+                databaze.OznacenymZneviditelniCary();
+            }
+            databaze.PosunOznacene(posun.Width - tahnutiPosunuto.Width, posun.Height - tahnutiPosunuto.Height);
+            tahnutiPosunuto = posun;
+            databaze.PrekresliOznacene();
+        }
+
+        /// <summary>
+        /// Ends dragging: one undo step, and the lines of the moved people and their families.
+        /// </summary>
+        public void OsobaMouseUp(Clovek clovek, MouseEventArgs e)
+        {
+            if (!tahnuti) return;
+            tahnuti = false;
+            if (!databaze.presun) return;
+            databaze.presun = false;
+            databaze.PridejAkci(krokPresunu);
+            for (int a = 0; a < databaze.pocetLidi; a++)
+            {
+                Clovek c = databaze[a];
+                if (!c.Oznaceno) continue;
+                databaze.PridatKPrekresleni(a);
+                databaze.PridatKPrekresleni(c.predek);
+                for (int i = 0; i < c.pocetPartneru; i++) databaze.PridatKPrekresleni(c.partneri[i]);
+                foreach (int potomek in c.potomci) databaze.PridatKPrekresleni(potomek);
+            }
+            databaze.Prekresli(true);
+            databaze.KontrolaPozice(true);
+        }
+
+        private void panel_MouseDown(object sender, MouseEventArgs e)
+        {
+            databaze.Odznacit();
+            ZmenaOznaceni();
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Shows the selection and brings the menus in step with it.
+        /// </summary>
+        public void ZmenaOznaceni()
+        {
+            databaze.NastavDostupnostTlacitekVlozitAtdCloveci();
+            toolStripButton24.Enabled = odstranitToolStripMenuItem.Enabled;
+            vlast.Prepis();
+        }
+
+        /// <summary>
+        /// A new person at the visible area, selected, as one undo step.
+        /// </summary>
+        public void PridejOsobu(Pohlavi pohlavi)
+        {
+            Point roh = LevyHorniRohPlochy();
+            int mriz = Math.Max(1, nastaveni.mriz);
+            int cislo = databaze.NovyClovek(pohlavi, (roh.X + 100) / mriz * mriz, (roh.Y + 100) / mriz * mriz, -1, -1, panel, nastaveni, false);
+            Clovek clovek = databaze[cislo];
+            for (int i = 0; i < 300 && clovek.JsemVeVzdKonfliktu(); i++)
+                clovek.x += 2 * Clovek.velikostZnaku;
+            Krok krok = new Krok("Vložení osoby");
+            krok.dilciKroky.Add(new Krok.DilciKrok(clovek, databaze.OdstranKrok, databaze.VlozKrokBezPosunuVztahu));
+            databaze.PridejAkci(krok);
+            databaze.OdznacitKrome(cislo);
+            databaze.KontrolaPozice(true);
+            databaze.PridatKPrekresleni(cislo);
+            databaze.Prekresli(true);
+            ZmenaOznaceni();
+        }
+
+        /// <summary>
+        /// Text size 0 to 4 (-1 keeps it) and bold (null keeps it) for the selected people, as one undo
+        /// step.
+        /// </summary>
+        void NastavPismoOznacenych(int velikostIndex, bool? tucne)
+        {
+            databaze.PridejAkci(databaze.KrokZOznacenych("Změna písma"));
+            for (int a = 0; a < databaze.pocetLidi; a++)
+            {
+                if (!databaze[a].Oznaceno) continue;
+                if (velikostIndex >= 0) databaze[a].prep.VelikostIndex = velikostIndex;
+                if (tucne.HasValue) databaze[a].prep.tucne = tucne.Value;
+                databaze.PridatKPrekresleni(a);
+                databaze.PridatKPrekresleni(databaze[a].predek);
+            }
+            databaze.DataZmenena();
+            databaze.Prekresli(true);
+            ZmenaOznaceni();
+        }
+
+        private void velikostPisma_Click(object sender, EventArgs e)
+        {
+            ToolStripItem[][] sady = new ToolStripItem[][] {
+                new ToolStripItem[] { nejmenšíToolStripMenuItem, menšíToolStripMenuItem, normálníToolStripMenuItem2, většíToolStripMenuItem, největšíToolStripMenuItem },
+                new ToolStripItem[] { nejmenšíToolStripMenuItem1, menšíToolStripMenuItem1, normálníToolStripMenuItem3, většíToolStripMenuItem2, největšíToolStripMenuItem1 } };
+            foreach (ToolStripItem[] sada in sady)
+            {
+                int index = Array.IndexOf(sada, sender);
+                if (index >= 0) NastavPismoOznacenych(index, null);
+            }
+        }
+
+        private void tučně_Click(object sender, EventArgs e)
+        {
+            NastavPismoOznacenych(-1, !databaze.GetCloveka(false).prep.tucne);
+        }
+
+        private void muž_Click(object sender, EventArgs e) { PridejOsobu(Pohlavi.muž); }
+        private void žena_Click(object sender, EventArgs e) { PridejOsobu(Pohlavi.žena); }
+        private void neznámé_Click(object sender, EventArgs e) { PridejOsobu(Pohlavi.neznámé); }
+        private void zvíře_Click(object sender, EventArgs e) { PridejOsobu(Pohlavi.zvíře); }
+        private void přiblížit_Click(object sender, EventArgs e) { Zoom(0); }
+        private void oddálit_Click(object sender, EventArgs e) { Zoom(1); }
+
+        private void zpět_Click(object sender, EventArgs e)
+        {
+            databaze.ProvedAkciZpet();
+            ZmenaOznaceni();
+        }
+
+        private void vpřed_Click(object sender, EventArgs e)
+        {
+            databaze.ProvedAkciVpred();
+            ZmenaOznaceni();
+        }
+
+        private void odstranit_Click(object sender, EventArgs e)
+        {
+            databaze.OdstranOznacene(true);
+            ZmenaOznaceni();
+        }
+
+        private void vyjmout_Click(object sender, EventArgs e)
+        {
+            databaze.UlozDoClipBoardu();
+            databaze.OdstranOznacene(false);
+            ZmenaOznaceni();
+        }
+
+        private void kopírovat_Click(object sender, EventArgs e)
+        {
+            databaze.UlozDoClipBoardu();
+        }
+
+        private void vložit_Click(object sender, EventArgs e)
+        {
+            databaze.VlozZClipBoarduBezPozice();
+            ZmenaOznaceni();
+        }
+
+        private void vybratVše_Click(object sender, EventArgs e)
+        {
+            for (int a = 0; a < databaze.pocetLidi; a++)
+                databaze[a].Oznaceno = true;
+            ZmenaOznaceni();
         }
 
         private void konecToolStripMenuItem_Click(object sender, EventArgs e)
