@@ -98,6 +98,8 @@ namespace Rodokmen2
                 panel.Controls.Add(p);
                 p.BringToFront();
             }
+            panely.panelVztah.Paint += delegate(object o, PaintEventArgs e) { KresliText(e.Graphics, panely.panelVztah, TextVztahu()); };
+            panely.panelKPredkum.Paint += delegate(object o, PaintEventArgs e) { KresliText(e.Graphics, panely.panelKPredkum, TextKPredkum()); };
             panely.panelZnak.Paint += delegate(object o, PaintEventArgs e) { KresliZnak(e.Graphics); };
             panely.panelPopis.Paint += delegate(object o, PaintEventArgs e) { KresliPopis(e.Graphics); };
             Umisti();
@@ -376,6 +378,11 @@ namespace Rodokmen2
                 int odkud = clen.panely.panelPopis.Height > 0 ? clen.panely.panelPopis.Bottom : clen.panely.panelZnak.Bottom;
                 clen.panely.panelDolni.Bounds = cara ? new Rectangle(clen.StredX - t / 2, odkud, t, yCary - odkud) : Rectangle.Empty;
                 clen.panelRovnNakreslen = true;
+                // The caption of the relation stands on the line between the two partners.
+                Size velikost = clen.VelikostTextu(clen.TextVztahu());
+                int stred = clen.partner == -1 ? 0 : (clen.StredX + databaze[clen.partner].StredX) / 2;
+                clen.panely.panelVztah.Bounds = velikost.IsEmpty ? Rectangle.Empty : new Rectangle(stred - velikost.Width / 2, yCary - velikost.Height, velikost.Width, velikost.Height);
+                clen.panely.panelVztah.Invalidate();
             }
             foreach (int potomek in potomci)
                 databaze[potomek].UmistiHorni();
@@ -396,6 +403,66 @@ namespace Rodokmen2
             int horni = Math.Min(cara.Top, panely.panelZnak.Top);
             int dolni = Math.Max(cara.Bottom, panely.panelZnak.Top);
             panely.panelHorni.Bounds = new Rectangle(StredX - t / 2, horni, t, dolni - horni);
+            Size velikost = VelikostTextu(TextKPredkum());
+            int yPopisu = zarovnaniKPredkum == ZarovnaniSvisle.nahoru ? horni
+                : zarovnaniKPredkum == ZarovnaniSvisle.dolu ? dolni - velikost.Height : (horni + dolni - velikost.Height) / 2;
+            panely.panelKPredkum.Bounds = velikost.IsEmpty ? Rectangle.Empty : new Rectangle(StredX + t + prep.pozice(2), yPopisu, velikost.Width, velikost.Height);
+            panely.panelKPredkum.Invalidate();
+        }
+
+        /// <summary>
+        /// The shown values of the relation with the partner this person links to: the dates and
+        /// the note whose zobrazit flag is set.
+        /// </summary>
+        public string TextVztahu()
+        {
+            Vztah vztah = partner == -1 ? null : databaze.najdiVztah(cislo, partner, false);
+            if (vztah == null) return "";
+            string text = "";
+            for (int i = 0; i < 3; i++)
+                if (vztah.zobrazit[i] && vztah.hodnotyStr[i].Trim() != "") text += vztah.hodnotyStr[i].Trim() + "\n";
+            return text.TrimEnd();
+        }
+
+        /// <summary>
+        /// The shown texts of the link to the parents.
+        /// </summary>
+        public string TextKPredkum()
+        {
+            if (predek == -1) return "";
+            string text = (zobrazitPopisKpredkum ? popisKPredkum.Trim() + "\n" : "") + (zobrazitPoznamkyKPredkum ? poznamkyKPredkum.Trim() : "");
+            return text.Trim();
+        }
+
+        Size VelikostTextu(string text)
+        {
+            if (text == "") return Size.Empty;
+            using (Font pismo = Pismo(0.9f))
+            {
+                return TextRenderer.MeasureText(text, pismo);
+            }
+        }
+
+        /// <summary>
+        /// A caption of a relation in its colour and alignment, or of the link to the parents.
+        /// </summary>
+        void KresliText(Graphics g, Panel kde, string text)
+        {
+            g.Clear(Color.White);
+            Color barva = barvaKPredkum;
+            TextFormatFlags zarovnani = TextFormatFlags.Left;
+            if (kde == panely.panelVztah)
+            {
+                Vztah vztah = databaze.najdiVztah(cislo, partner, false);
+                if (vztah == null) return;
+                barva = vztah.barva;
+                zarovnani = vztah.zarovnani == Zarovnani.vpravo ? TextFormatFlags.Right
+                    : vztah.zarovnani == Zarovnani.naStred ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left;
+            }
+            using (Font pismo = Pismo(0.9f))
+            {
+                TextRenderer.DrawText(g, text, pismo, new Rectangle(Point.Empty, kde.Size), barva, zarovnani);
+            }
         }
 
         /// <summary>

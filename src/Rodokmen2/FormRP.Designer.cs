@@ -94,6 +94,12 @@ namespace Rodokmen2 {
             this.toolStripButton23 = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator11 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripButton24 = new System.Windows.Forms.ToolStripButton();
+            this.partneraToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.potomkaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.partneraToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.předkaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.speciálníVztahČarouToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.speciálníVztahNekonečnemToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.statusBar = new StavovyRadek();
@@ -222,11 +228,19 @@ namespace Rodokmen2 {
             // 
             // přidatToolStripMenuItem
             // 
+            this.přidatToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.partneraToolStripMenuItem,
+            this.potomkaToolStripMenuItem});
             this.přidatToolStripMenuItem.Name = "přidatToolStripMenuItem";
             this.přidatToolStripMenuItem.Text = "&Přidat";
             // 
             // určitVztahToolStripMenuItem
             // 
+            this.určitVztahToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.partneraToolStripMenuItem1,
+            this.předkaToolStripMenuItem,
+            this.speciálníVztahČarouToolStripMenuItem,
+            this.speciálníVztahNekonečnemToolStripMenuItem});
             this.určitVztahToolStripMenuItem.Name = "určitVztahToolStripMenuItem";
             this.určitVztahToolStripMenuItem.Text = "&Určit vztah";
             // 
@@ -234,11 +248,13 @@ namespace Rodokmen2 {
             // 
             this.odebratVztahToolStripMenuItem.Name = "odebratVztahToolStripMenuItem";
             this.odebratVztahToolStripMenuItem.Text = "O&debrat vztah";
+            this.odebratVztahToolStripMenuItem.Click += new System.EventHandler(this.odebratVztah_Click);
             // 
             // přemístitSpeciálníVztahToolStripMenuItem
             // 
             this.přemístitSpeciálníVztahToolStripMenuItem.Name = "přemístitSpeciálníVztahToolStripMenuItem";
             this.přemístitSpeciálníVztahToolStripMenuItem.Text = "Přemístit speciální vztah";
+            this.přemístitSpeciálníVztahToolStripMenuItem.Click += new System.EventHandler(this.přemístitSpeciálníVztah_Click);
             // 
             // toolStripSeparator3
             // 
@@ -311,6 +327,7 @@ namespace Rodokmen2 {
             // 
             this.vlastnostiVztahůToolStripMenuItem.Name = "vlastnostiVztahůToolStripMenuItem";
             this.vlastnostiVztahůToolStripMenuItem.Text = "Vlastnosti &vztahů";
+            this.vlastnostiVztahůToolStripMenuItem.Click += new System.EventHandler(this.vlastnostiVztahů_Click);
             // 
             // vlastnostiToolStripMenuItem1
             // 
@@ -417,48 +434,56 @@ namespace Rodokmen2 {
             this.toolStripButton4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton4.Name = "toolStripButton4";
             this.toolStripButton4.Text = "Přidat partnera";
+            this.toolStripButton4.Click += new System.EventHandler(this.partnera_Click);
             // 
             // toolStripButton5
             // 
             this.toolStripButton5.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton5.Name = "toolStripButton5";
             this.toolStripButton5.Text = "Přidat potomka";
+            this.toolStripButton5.Click += new System.EventHandler(this.potomka_Click);
             // 
             // toolStripButton6
             // 
             this.toolStripButton6.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton6.Name = "toolStripButton6";
             this.toolStripButton6.Text = "Určit partnera";
+            this.toolStripButton6.Click += new System.EventHandler(this.určitPartnera_Click);
             // 
             // toolStripButton7
             // 
             this.toolStripButton7.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton7.Name = "toolStripButton7";
             this.toolStripButton7.Text = "Určit předka";
+            this.toolStripButton7.Click += new System.EventHandler(this.určitPředka_Click);
             // 
             // toolStripButton9
             // 
             this.toolStripButton9.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton9.Name = "toolStripButton9";
             this.toolStripButton9.Text = "Speciální vztah čarou";
+            this.toolStripButton9.Click += new System.EventHandler(this.speciálníČarou_Click);
             // 
             // toolStripButton10
             // 
             this.toolStripButton10.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton10.Name = "toolStripButton10";
             this.toolStripButton10.Text = "Speciální vztah nekonečnem";
+            this.toolStripButton10.Click += new System.EventHandler(this.speciálníNekonečnem_Click);
             // 
             // toolStripButton12
             // 
             this.toolStripButton12.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton12.Name = "toolStripButton12";
             this.toolStripButton12.Text = "Odebrat speciální vztah";
+            this.toolStripButton12.Click += new System.EventHandler(this.odebratVztah_Click);
             // 
             // toolStripButton27
             // 
             this.toolStripButton27.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton27.Name = "toolStripButton27";
             this.toolStripButton27.Text = "Přemístit speciální vztah";
+            this.toolStripButton27.Click += new System.EventHandler(this.přemístitSpeciálníVztah_Click);
             // 
             // toolStripSeparator8
             // 
@@ -522,6 +547,7 @@ namespace Rodokmen2 {
             this.toolStripButton11.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton11.Name = "toolStripButton11";
             this.toolStripButton11.Text = "Vlastnosti vztahů";
+            this.toolStripButton11.Click += new System.EventHandler(this.vlastnostiVztahů_Click);
             // 
             // toolStripButton2
             // 
@@ -640,6 +666,42 @@ namespace Rodokmen2 {
             this.toolStripButton24.Text = "Odstranit";
             this.toolStripButton24.Click += new System.EventHandler(this.odstranit_Click);
             // 
+            // partneraToolStripMenuItem
+            // 
+            this.partneraToolStripMenuItem.Name = "partneraToolStripMenuItem";
+            this.partneraToolStripMenuItem.Text = "&Partnera";
+            this.partneraToolStripMenuItem.Click += new System.EventHandler(this.partnera_Click);
+            // 
+            // potomkaToolStripMenuItem
+            // 
+            this.potomkaToolStripMenuItem.Name = "potomkaToolStripMenuItem";
+            this.potomkaToolStripMenuItem.Text = "P&otomka";
+            this.potomkaToolStripMenuItem.Click += new System.EventHandler(this.potomka_Click);
+            // 
+            // partneraToolStripMenuItem1
+            // 
+            this.partneraToolStripMenuItem1.Name = "partneraToolStripMenuItem1";
+            this.partneraToolStripMenuItem1.Text = "&Partnera";
+            this.partneraToolStripMenuItem1.Click += new System.EventHandler(this.určitPartnera_Click);
+            // 
+            // předkaToolStripMenuItem
+            // 
+            this.předkaToolStripMenuItem.Name = "předkaToolStripMenuItem";
+            this.předkaToolStripMenuItem.Text = "Př&edka";
+            this.předkaToolStripMenuItem.Click += new System.EventHandler(this.určitPředka_Click);
+            // 
+            // speciálníVztahČarouToolStripMenuItem
+            // 
+            this.speciálníVztahČarouToolStripMenuItem.Name = "speciálníVztahČarouToolStripMenuItem";
+            this.speciálníVztahČarouToolStripMenuItem.Text = "Speciální vztah &čarou";
+            this.speciálníVztahČarouToolStripMenuItem.Click += new System.EventHandler(this.speciálníČarou_Click);
+            // 
+            // speciálníVztahNekonečnemToolStripMenuItem
+            // 
+            this.speciálníVztahNekonečnemToolStripMenuItem.Name = "speciálníVztahNekonečnemToolStripMenuItem";
+            this.speciálníVztahNekonečnemToolStripMenuItem.Text = "Speciální vztah &nekonečnem";
+            this.speciálníVztahNekonečnemToolStripMenuItem.Click += new System.EventHandler(this.speciálníNekonečnem_Click);
+            // 
             // statusBar
             // 
             this.statusBar.Location = new System.Drawing.Point(0, 551);
@@ -667,6 +729,7 @@ namespace Rodokmen2 {
             this.panel.Size = new System.Drawing.Size(3000, 1500);
             this.panel.TabIndex = 0;
             this.panel.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panel_MouseDown);
+            this.panel.Paint += new System.Windows.Forms.PaintEventHandler(this.panel_Paint);
             // 
             // FormRP
             // 
@@ -675,9 +738,11 @@ namespace Rodokmen2 {
             this.Controls.Add(this.statusBar);
             this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.menuStrip1);
+            this.KeyPreview = true;
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "FormRP";
             this.StartPosition = System.Windows.Forms.FormStartPosition.WindowsDefaultLocation;
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormRP_KeyDown);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.toolStrip1.ResumeLayout(false);
@@ -764,6 +829,12 @@ namespace Rodokmen2 {
         public System.Windows.Forms.ToolStripButton toolStripButton23;
         public System.Windows.Forms.ToolStripSeparator toolStripSeparator11;
         public System.Windows.Forms.ToolStripButton toolStripButton24;
+        public System.Windows.Forms.ToolStripMenuItem partneraToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem potomkaToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem partneraToolStripMenuItem1;
+        public System.Windows.Forms.ToolStripMenuItem předkaToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem speciálníVztahČarouToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem speciálníVztahNekonečnemToolStripMenuItem;
         public System.Windows.Forms.MenuStrip menuStrip1;
         public System.Windows.Forms.ToolStrip toolStrip1;
         public StavovyRadek statusBar;

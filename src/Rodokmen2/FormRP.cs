@@ -330,6 +330,48 @@ namespace Rodokmen2
         /// </summary>
         public void KrPanel(Graphics g, int x, int y)
         {
+            if (g == null)
+            {
+                panel.Invalidate();
+                return;
+            }
+            foreach (Vztah vztah in databaze.vztahy)
+            {
+                if (vztah.typ != TypVztahu.specialni || vztah.partner1 >= databaze.pocetLidi || vztah.partner2 >= databaze.pocetLidi) continue;
+                Rectangle z1 = databaze[vztah.partner1].panely.panelZnak.Bounds, z2 = databaze[vztah.partner2].panely.panelZnak.Bounds;
+                Point a = new Point(x + z1.Left + z1.Width / 2, y + z1.Top + z1.Height / 2);
+                Point b = new Point(x + z2.Left + z2.Width / 2, y + z2.Top + z2.Height / 2);
+                Point stred = new Point((a.X + b.X) / 2, (a.Y + b.Y) / 2);
+                if (vztah.zobrazit[0])
+                {
+                    using (Pen pero = new Pen(vztah.barva, Math.Max(1, (int)(2 * nastaveni.zvetseni))))
+                    {
+                        pero.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
+                        g.DrawLine(pero, a, b);
+                    }
+                }
+                Size ikona = new Size((int)(32 * nastaveni.zvetseni), (int)(16 * nastaveni.zvetseni));
+                if (vztah.zobrazit[1] && vztah.ikona != null)
+                {
+                    using (Image obr = vztah.ikona.GetObrPodleVelikosti(ikona))
+                    {
+                        g.DrawImage(obr, new Rectangle(stred.X - ikona.Width / 2, stred.Y - ikona.Height / 2, ikona.Width, ikona.Height));
+                    }
+                }
+                string text = "";
+                for (int i = 0; i < vztah.hodnotyStr.Length; i++)
+                    if (vztah.zobrazit[2 + i] && vztah.hodnotyStr[i].Trim() != "") text += vztah.hodnotyStr[i].Trim() + "\n";
+                using (Font pismo = new Font(nastaveni.font, Math.Max(1f, (float)(7 * nastaveni.zvetseni))))
+                {
+                    TextRenderer.DrawText(g, text.TrimEnd(), pismo, new Point(stred.X - TextRenderer.MeasureText(text.TrimEnd(), pismo).Width / 2,
+                        stred.Y + ikona.Height / 2), vztah.barva);
+                }
+            }
+        }
+
+        private void panel_Paint(object sender, PaintEventArgs e)
+        {
+            KrPanel(e.Graphics, 0, 0);
         }
 
         /// <summary>
@@ -364,6 +406,11 @@ namespace Rodokmen2
         public void OsobaMouseDown(Clovek clovek, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Left) return;
+            if (databaze.urcovatVztah.Urcovat)
+            {
+                DokonciVztah(clovek);
+                return;
+            }
             if ((ModifierKeys & Keys.Control) == Keys.Control)
                 clovek.Oznaceno = !clovek.Oznaceno;
             else if (!clovek.Oznaceno)
@@ -423,9 +470,198 @@ namespace Rodokmen2
 
         private void panel_MouseDown(object sender, MouseEventArgs e)
         {
+            if (databaze.urcovatVztah.Urcovat)
+            {
+                databaze.urcovatVztah.Urcovat = false;
+                return;
+            }
             databaze.Odznacit();
             ZmenaOznaceni();
         }
+
+        private void FormRP_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape && databaze.urcovatVztah.Urcovat)
+                databaze.urcovatVztah.Urcovat = false;
+        }
+
+        #endregion
+
+        #region Vztahy
+
+        /// <summary>
+        /// Starts picking, with the mouse, the person a new link or relation of the selected
+        /// person leads to.
+        /// </summary>
+        public void UrcujVztah(UrcovatVztah.UrcovatVztahTyp typ)
+        {
+            Clovek clovek = databaze.GetCloveka(true);
+            if (clovek == null) return;
+            databaze.urcovatVztah.typ = typ;
+            databaze.urcovatVztah.zdroj = clovek.cislo;
+            databaze.urcovatVztah.premistovanyVztah = null;
+            databaze.urcovatVztah.Urcovat = true;
+        }
+
+        /// <summary>
+        /// Completes the pick started by UrcujVztah with the clicked person, as one undo step.
+        /// </summary>
+        public void DokonciVztah(Clovek cil)
+        {
+            UrcovatVztah urcovani = databaze.urcovatVztah;
+            Clovek zdroj = databaze[urcovani.zdroj];
+            if (cil == zdroj) return;
+            Krok krok = null;
+            switch (urcovani.typ)
+            {
+                case UrcovatVztah.UrcovatVztahTyp.partner:
+                    krok = new Krok("Určení partnera");
+                    // The link is made on whichever of the two has none yet, so neither leaves
+                    // the partners it has.
+                    Clovek meni = zdroj.partner != -1 && cil.partner == -1 ? cil : zdroj;
+                    krok.dilciKroky.Add(new Krok.DilciKrok(meni, databaze.UpravKrokBezObrazku, databaze.UpravKrokBezObrazku));
+                    meni.partner = meni == zdroj ? cil.cislo : zdroj.cislo;
+                    break;
+                case UrcovatVztah.UrcovatVztahTyp.predek:
+                    krok = new Krok("Určení předka");
+                    krok.dilciKroky.Add(new Krok.DilciKrok(zdroj, databaze.UpravKrokBezObrazku, databaze.UpravKrokBezObrazku));
+                    zdroj.predek = cil.cislo;
+                    break;
+                case UrcovatVztah.UrcovatVztahTyp.pridatSpecVztahCarou:
+                case UrcovatVztah.UrcovatVztahTyp.pridatSpecVztahNekonecnem:
+                    krok = new Krok("Přidání speciálního vztahu");
+                    Vztah vztah = new Vztah(zdroj.cislo, cil.cislo, TypVztahu.specialni, Zarovnani.naStred);
+                    vztah.zobrazit[urcovani.typ == UrcovatVztah.UrcovatVztahTyp.pridatSpecVztahCarou ? 0 : 1] = true;
+                    databaze.pridejVztah(vztah);
+                    krok.dilciKroky.Add(KrokVztahu(vztah, databaze.OdstranKrok, databaze.VlozKrokBezPosunuVztahu));
+                    break;
+                case UrcovatVztah.UrcovatVztahTyp.odebratSpecVztah:
+                    Vztah odebirany = databaze.existujeVztah(zdroj.cislo, cil.cislo, true);
+                    if (odebirany == null) return;
+                    krok = new Krok("Odebrání speciálního vztahu");
+                    krok.dilciKroky.Add(KrokVztahu(odebirany, databaze.VlozKrokBezPosunuVztahu, databaze.OdstranKrok));
+                    databaze.odeberVztah(zdroj.cislo, cil.cislo, true);
+                    break;
+                case UrcovatVztah.UrcovatVztahTyp.premisteniSpecOdkud:
+                    Vztah premistovany = databaze.existujeVztah(zdroj.cislo, cil.cislo, true);
+                    if (premistovany == null) return;
+                    databaze.odeberVztah(zdroj.cislo, cil.cislo, true);
+                    urcovani.premistovanyVztah = premistovany;
+                    urcovani.typ = UrcovatVztah.UrcovatVztahTyp.premisteniSpecKam;
+                    urcovani.UrcovatZmeneno();
+                    databaze.PrekresliVsechnyOsoby();
+                    return;
+                case UrcovatVztah.UrcovatVztahTyp.premisteniSpecKam:
+                    Vztah puvodni = urcovani.premistovanyVztah;
+                    Vztah novy = databaze.KopirujVztah(puvodni);
+                    if (novy.partner1 == zdroj.cislo) novy.partner2 = cil.cislo;
+                    else novy.partner1 = cil.cislo;
+                    krok = new Krok("Přemístění speciálního vztahu");
+                    krok.dilciKroky.Add(KrokVztahu(puvodni, databaze.VlozKrokBezPosunuVztahu, databaze.OdstranKrok));
+                    krok.dilciKroky.Add(KrokVztahu(novy, databaze.OdstranKrok, databaze.VlozKrokBezPosunuVztahu));
+                    databaze.pridejVztah(novy);
+                    urcovani.premistovanyVztah = null;
+                    break;
+            }
+            urcovani.Urcovat = false;
+            // The hints about relation properties come after picking has cleared the status bar.
+            if (urcovani.typ == UrcovatVztah.UrcovatVztahTyp.partner) databaze.VyblikejNapoveduPartnerskyVztah();
+            if (urcovani.typ == UrcovatVztah.UrcovatVztahTyp.pridatSpecVztahCarou || urcovani.typ == UrcovatVztah.UrcovatVztahTyp.pridatSpecVztahNekonecnem)
+                databaze.VyblikejNapoveduSpecialniVztah();
+            databaze.PridejAkci(krok);
+            databaze.DataZmenena();
+            databaze.SeznamyPartneru();
+            databaze.PrekresliVsechnyOsoby();
+            ZmenaOznaceni();
+        }
+
+        static Krok.DilciKrok KrokVztahu(Vztah vztah, Krok.DilciKrok.Delegat zpet, Krok.DilciKrok.Delegat vpred)
+        {
+            Krok.DilciKrok dilciKrok = new Krok.DilciKrok();
+            dilciKrok.PridejVztah(vztah);
+            dilciKrok.zpet = zpet;
+            dilciKrok.vpred = vpred;
+            return dilciKrok;
+        }
+
+        /// <summary>
+        /// A new partner beside the selected person or a new child below it, linked to it, as one
+        /// undo step.
+        /// </summary>
+        public void PridejPribuzneho(bool partnera)
+        {
+            Clovek clovek = databaze.GetCloveka(true);
+            if (clovek == null) return;
+            Pohlavi pohlavi = Pohlavi.neznámé;
+            if (partnera && clovek.pohlavi == Pohlavi.muž) pohlavi = Pohlavi.žena;
+            if (partnera && clovek.pohlavi == Pohlavi.žena) pohlavi = Pohlavi.muž;
+            int cislo = databaze.NovyClovek(pohlavi, clovek.x + (partnera ? 4 * Clovek.velikostZnaku : 0), clovek.y + (partnera ? 0 : 5 * Clovek.velikostZnaku),
+                partnera ? -1 : clovek.cislo, partnera ? clovek.cislo : -1, panel, nastaveni, false);
+            Clovek novy = databaze[cislo];
+            for (int i = 0; i < 300 && novy.JsemVeVzdKonfliktu(); i++)
+                novy.x += 2 * Clovek.velikostZnaku;
+            if (Registry.DoplnovatPrijmeni)
+                novy.hodnotyStr[4] = clovek.hodnotyStr[4];
+            Krok krok = new Krok(partnera ? "Přidání partnera" : "Přidání potomka");
+            krok.dilciKroky.Add(new Krok.DilciKrok(novy, databaze.OdstranKrok, databaze.VlozKrokBezPosunuVztahu));
+            databaze.PridejAkci(krok);
+            databaze.OdznacitKrome(cislo);
+            databaze.KontrolaPozice(true);
+            databaze.PrekresliVsechnyOsoby();
+            ZmenaOznaceni();
+        }
+
+        /// <summary>
+        /// VlastnostiVztahu for the selected person; OK writes its rows and the ancestor-link
+        /// fields back as one undo step.
+        /// </summary>
+        public void UpravVlastnostiVztahu()
+        {
+            Clovek clovek = databaze.GetCloveka(true);
+            if (clovek == null) return;
+            VlastnostiVztahu dialog = new VlastnostiVztahu(clovek);
+            if (dialog.ShowDialog(this) != DialogResult.OK) return;
+            Krok krok = new Krok("Vlastnosti vztahů");
+            krok.dilciKroky.Add(new Krok.DilciKrok(clovek, databaze.UpravKrokBezObrazku, databaze.UpravKrokBezObrazku));
+            clovek.popisKPredkum = dialog.textBox5.Text;
+            clovek.poznamkyKPredkum = dialog.textBox4.Text;
+            clovek.zobrazitPopisKpredkum = dialog.checkBox7.Checked;
+            clovek.zobrazitPoznamkyKPredkum = dialog.checkBox1.Checked;
+            clovek.barvaKPredkum = dialog.barvaVztahuKPredkum;
+            clovek.zarovnaniKPredkum = (ZarovnaniSvisle)dialog.comboBoxZarovnaniKPredkum.SelectedIndex;
+            // Each sub-step keeps the relation as it was; a placeholder of type neni stands for
+            // a partner relation that did not exist.
+            Krok.DilciKrok vztahy = new Krok.DilciKrok();
+            vztahy.zpet = vztahy.vpred = databaze.UpravKrokBezObrazku;
+            foreach (ListBox seznam in new ListBox[] { dialog.listBox2, dialog.listBox1 })
+            {
+                bool specialni = seznam == dialog.listBox1;
+                foreach (VztahListBox radek in seznam.Items)
+                {
+                    Vztah vztah = radek.vztah;
+                    Vztah stary = databaze.existujeVztah(vztah.partner1, vztah.partner2, specialni);
+                    vztahy.PridejVztah(stary != null ? stary : new Vztah(vztah.partner1, vztah.partner2, TypVztahu.neni, Zarovnani.naStred));
+                    if (vztah.typ == TypVztahu.neni) databaze.odeberVztah(vztah.partner1, vztah.partner2, false);
+                    else if (stary != null) databaze.upravVztah(vztah.partner1, vztah.partner2, vztah, specialni);
+                    else databaze.pridejVztah(vztah);
+                }
+            }
+            krok.dilciKroky.Add(vztahy);
+            databaze.PridejAkci(krok);
+            databaze.DataZmenena();
+            databaze.PrekresliVsechnyOsoby();
+            ZmenaOznaceni();
+        }
+
+        private void partnera_Click(object sender, EventArgs e) { PridejPribuzneho(true); }
+        private void potomka_Click(object sender, EventArgs e) { PridejPribuzneho(false); }
+        private void určitPartnera_Click(object sender, EventArgs e) { UrcujVztah(UrcovatVztah.UrcovatVztahTyp.partner); }
+        private void určitPředka_Click(object sender, EventArgs e) { UrcujVztah(UrcovatVztah.UrcovatVztahTyp.predek); }
+        private void speciálníČarou_Click(object sender, EventArgs e) { UrcujVztah(UrcovatVztah.UrcovatVztahTyp.pridatSpecVztahCarou); }
+        private void speciálníNekonečnem_Click(object sender, EventArgs e) { UrcujVztah(UrcovatVztah.UrcovatVztahTyp.pridatSpecVztahNekonecnem); }
+        private void odebratVztah_Click(object sender, EventArgs e) { UrcujVztah(UrcovatVztah.UrcovatVztahTyp.odebratSpecVztah); }
+        private void přemístitSpeciálníVztah_Click(object sender, EventArgs e) { UrcujVztah(UrcovatVztah.UrcovatVztahTyp.premisteniSpecOdkud); }
+        private void vlastnostiVztahů_Click(object sender, EventArgs e) { UpravVlastnostiVztahu(); }
 
         #endregion
 

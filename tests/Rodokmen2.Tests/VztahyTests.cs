@@ -1,0 +1,171 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Rodokmen2;
+using Xunit;
+
+namespace Rodokmen2.Tests
+{
+    /// <summary>
+    /// Links and relations made with the menus and the mouse, as the user makes them.
+    /// </summary>
+    public class VztahyTests : IDisposable
+    {
+        FormRP okno;
+
+        public VztahyTests()
+        {
+            Program.Inicializace();
+            okno = Program.NoveOknoProgramu(new string[0], true, false, null);
+        }
+
+        public void Dispose()
+        {
+            okno.databaze.DataUlozena();
+            okno.Close();
+        }
+
+        Datab Db { get { return okno.databaze; } }
+
+        void Vyber(int cislo)
+        {
+            okno.OsobaMouseDown(Db[cislo], new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+            okno.OsobaMouseUp(Db[cislo], new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+        }
+
+        void Klikni(ToolStripMenuItem polozka, int cil)
+        {
+            polozka.PerformClick();
+            Assert.True(Db.urcovatVztah.Urcovat);
+            Vyber(cil);
+        }
+
+        [Fact]
+        public void PartnerAndChildPicksMakeTheLinks()
+        {
+            okno.mužToolStripMenuItem.PerformClick();
+            okno.ženaToolStripMenuItem.PerformClick();
+            okno.neznáméToolStripMenuItem.PerformClick();
+            Vyber(1);
+            Klikni(okno.partneraToolStripMenuItem1, 0);
+            Assert.Equal(0, Db[1].partner);
+            Assert.Equal(2, Db[0].pocetPartneru);
+            Assert.False(Db.urcovatVztah.Urcovat);
+
+            Vyber(2);
+            Klikni(okno.předkaToolStripMenuItem, 0);
+            Assert.Equal(0, Db[2].predek);
+            Assert.Equal(new int[] { 2 }, Db[1].potomci);
+            Assert.True(Db[2].panely.panelHorni.Height > 0);
+
+            okno.zpětToolStripMenuItem.PerformClick();
+            Assert.Equal(-1, Db[2].predek);
+        }
+
+        [Fact]
+        public void AddedRelativesAreLinkedWithTheSurname()
+        {
+            okno.mužToolStripMenuItem.PerformClick();
+            Db[0].hodnotyStr[4] = "Novák";
+            Registry.DoplnovatPrijmeni = true;
+            okno.partneraToolStripMenuItem.PerformClick();
+            Assert.Equal(Pohlavi.žena, Db[1].pohlavi);
+            Assert.Equal(0, Db[1].partner);
+            Vyber(0);
+            okno.potomkaToolStripMenuItem.PerformClick();
+            Assert.Equal(0, Db[2].predek);
+            Assert.Equal("Novák", Db[2].hodnotyStr[4]);
+            Assert.True(Db[2].y > Db[0].y);
+        }
+
+        [Fact]
+        public void SpecialRelationAddedMovedAndRemoved()
+        {
+            okno.mužToolStripMenuItem.PerformClick();
+            okno.ženaToolStripMenuItem.PerformClick();
+            okno.zvířeToolStripMenuItem.PerformClick();
+            Vyber(0);
+            Klikni(okno.speciálníVztahNekonečnemToolStripMenuItem, 1);
+            Vztah vztah = Db.najdiVztah(0, 1, true);
+            Assert.True(vztah.zobrazit[1] && !vztah.zobrazit[0]);
+            Assert.Same(Static.nekonecno, vztah.ikona);
+
+            Vyber(0);
+            okno.přemístitSpeciálníVztahToolStripMenuItem.PerformClick();
+            Vyber(1);
+            Assert.Equal(UrcovatVztah.UrcovatVztahTyp.premisteniSpecKam, Db.urcovatVztah.typ);
+            Vyber(2);
+            Assert.Null(Db.najdiVztah(0, 1, true));
+            Assert.NotNull(Db.najdiVztah(0, 2, true));
+
+            okno.zpětToolStripMenuItem.PerformClick();
+            Assert.NotNull(Db.najdiVztah(0, 1, true));
+            Assert.Null(Db.najdiVztah(0, 2, true));
+
+            Vyber(1);
+            Klikni(okno.odebratVztahToolStripMenuItem, 0);
+            Assert.Empty(Db.vztahy);
+        }
+
+        [Fact]
+        public void CancelledMoveKeepsTheRelation()
+        {
+            okno.mužToolStripMenuItem.PerformClick();
+            okno.ženaToolStripMenuItem.PerformClick();
+            Vyber(0);
+            Klikni(okno.speciálníVztahČarouToolStripMenuItem, 1);
+            Vyber(0);
+            okno.přemístitSpeciálníVztahToolStripMenuItem.PerformClick();
+            Vyber(1);
+            okno.panel.Focus();
+            SendKeysEsc();
+            Assert.False(Db.urcovatVztah.Urcovat);
+            Assert.NotNull(Db.najdiVztah(0, 1, true));
+        }
+
+        void SendKeysEsc()
+        {
+            typeof(FormRP).GetMethod("FormRP_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(okno, new object[] { okno, new KeyEventArgs(Keys.Escape) });
+        }
+
+        [Fact]
+        public void RelationPropertiesAppliedAsOneUndoStep()
+        {
+            okno.mužToolStripMenuItem.PerformClick();
+            okno.partneraToolStripMenuItem.PerformClick();
+            Vyber(0);
+            okno.potomkaToolStripMenuItem.PerformClick();
+            Vyber(2);
+            Klikni(okno.speciálníVztahČarouToolStripMenuItem, 1);
+            Vyber(1);
+            Timer casovac = new Timer();
+            casovac.Interval = 100;
+            casovac.Tick += delegate
+            {
+                casovac.Stop();
+                VlastnostiVztahu dialog = Application.OpenForms.OfType<VlastnostiVztahu>().Single();
+                Vztah manzele = ((VztahListBox)dialog.listBox2.Items[0]).vztah;
+                manzele.typ = TypVztahu.manzele;
+                manzele.hodnotyStr[0] = "12.5.1925";
+                manzele.zobrazit[0] = true;
+                ((VztahListBox)dialog.listBox1.Items[0]).vztah.hodnotyStr[2] = "kmotr";
+                dialog.textBox5.Text = "nevlastní";
+                dialog.checkBox7.Checked = true;
+                dialog.DialogResult = DialogResult.OK;
+            };
+            casovac.Start();
+            okno.vlastnostiVztahůToolStripMenuItem.PerformClick();
+
+            Assert.Equal(TypVztahu.manzele, Db.najdiVztah(0, 1, false).typ);
+            Assert.Equal("12.5.1925", Db[1].TextVztahu());
+            Assert.Equal("kmotr", Db.najdiVztah(1, 2, true).hodnotyStr[2]);
+            Assert.Equal("nevlastní", Db[1].popisKPredkum);
+
+            okno.zpětToolStripMenuItem.PerformClick();
+            Assert.Null(Db.najdiVztah(0, 1, false));
+            Assert.Equal("", Db.najdiVztah(1, 2, true).hodnotyStr[2]);
+            Assert.Equal("", Db[1].popisKPredkum);
+        }
+    }
+}
