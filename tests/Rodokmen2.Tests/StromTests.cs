@@ -9,24 +9,8 @@ namespace Rodokmen2.Tests
     /// <summary>
     /// The tree on the drawing panel, driven through the window as a user drives it.
     /// </summary>
-    public class StromTests : IDisposable
+    public class StromTests : OknoTest
     {
-        FormRP okno;
-
-        public StromTests()
-        {
-            Program.Inicializace();
-            okno = Program.NoveOknoProgramu(new string[0], true, false, null);
-        }
-
-        public void Dispose()
-        {
-            okno.databaze.DataUlozena();
-            okno.Close();
-        }
-
-        Datab Db { get { return okno.databaze; } }
-
         /// <summary>
         /// A couple (0, 1) and their child (2) below them.
         /// </summary>

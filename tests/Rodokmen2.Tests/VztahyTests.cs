@@ -9,24 +9,8 @@ namespace Rodokmen2.Tests
     /// <summary>
     /// Links and relations made with the menus and the mouse, as the user makes them.
     /// </summary>
-    public class VztahyTests : IDisposable
+    public class VztahyTests : OknoTest
     {
-        FormRP okno;
-
-        public VztahyTests()
-        {
-            Program.Inicializace();
-            okno = Program.NoveOknoProgramu(new string[0], true, false, null);
-        }
-
-        public void Dispose()
-        {
-            okno.databaze.DataUlozena();
-            okno.Close();
-        }
-
-        Datab Db { get { return okno.databaze; } }
-
         void Vyber(int cislo)
         {
             okno.OsobaMouseDown(Db[cislo], new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
