@@ -100,6 +100,13 @@ namespace Rodokmen2 {
             this.předkaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.speciálníVztahČarouToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.speciálníVztahNekonečnemToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.novýToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.otevřítToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.uložitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.uložitJakoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator12 = new System.Windows.Forms.ToolStripSeparator();
+            this.vlastnostiRodokmenuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator13 = new System.Windows.Forms.ToolStripSeparator();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.statusBar = new StavovyRadek();
@@ -126,6 +133,13 @@ namespace Rodokmen2 {
             // souborToolStripMenuItem
             // 
             this.souborToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.novýToolStripMenuItem,
+            this.otevřítToolStripMenuItem,
+            this.uložitToolStripMenuItem,
+            this.uložitJakoToolStripMenuItem,
+            this.toolStripSeparator12,
+            this.vlastnostiRodokmenuToolStripMenuItem,
+            this.toolStripSeparator13,
             this.konecToolStripMenuItem});
             this.souborToolStripMenuItem.Name = "souborToolStripMenuItem";
             this.souborToolStripMenuItem.Text = "&Soubor";
@@ -702,6 +716,47 @@ namespace Rodokmen2 {
             this.speciálníVztahNekonečnemToolStripMenuItem.Text = "Speciální vztah &nekonečnem";
             this.speciálníVztahNekonečnemToolStripMenuItem.Click += new System.EventHandler(this.speciálníNekonečnem_Click);
             // 
+            // novýToolStripMenuItem
+            // 
+            this.novýToolStripMenuItem.Name = "novýToolStripMenuItem";
+            this.novýToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.N)));
+            this.novýToolStripMenuItem.Text = "&Nový";
+            this.novýToolStripMenuItem.Click += new System.EventHandler(this.nový_Click);
+            // 
+            // otevřítToolStripMenuItem
+            // 
+            this.otevřítToolStripMenuItem.Name = "otevřítToolStripMenuItem";
+            this.otevřítToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.O)));
+            this.otevřítToolStripMenuItem.Text = "&Otevřít...";
+            this.otevřítToolStripMenuItem.Click += new System.EventHandler(this.otevřít_Click);
+            // 
+            // uložitToolStripMenuItem
+            // 
+            this.uložitToolStripMenuItem.Name = "uložitToolStripMenuItem";
+            this.uložitToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S)));
+            this.uložitToolStripMenuItem.Text = "&Uložit";
+            this.uložitToolStripMenuItem.Click += new System.EventHandler(this.uložit_Click);
+            // 
+            // uložitJakoToolStripMenuItem
+            // 
+            this.uložitJakoToolStripMenuItem.Name = "uložitJakoToolStripMenuItem";
+            this.uložitJakoToolStripMenuItem.Text = "Uložit &jako...";
+            this.uložitJakoToolStripMenuItem.Click += new System.EventHandler(this.uložitJako_Click);
+            // 
+            // toolStripSeparator12
+            // 
+            this.toolStripSeparator12.Name = "toolStripSeparator12";
+            // 
+            // vlastnostiRodokmenuToolStripMenuItem
+            // 
+            this.vlastnostiRodokmenuToolStripMenuItem.Name = "vlastnostiRodokmenuToolStripMenuItem";
+            this.vlastnostiRodokmenuToolStripMenuItem.Text = "&Vlastnosti rodokmenu...";
+            this.vlastnostiRodokmenuToolStripMenuItem.Click += new System.EventHandler(this.vlastnostiRodokmenu_Click);
+            // 
+            // toolStripSeparator13
+            // 
+            this.toolStripSeparator13.Name = "toolStripSeparator13";
+            // 
             // statusBar
             // 
             this.statusBar.Location = new System.Drawing.Point(0, 551);
@@ -742,6 +797,7 @@ namespace Rodokmen2 {
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "FormRP";
             this.StartPosition = System.Windows.Forms.FormStartPosition.WindowsDefaultLocation;
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormRP_FormClosing);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormRP_KeyDown);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
@@ -835,6 +891,13 @@ namespace Rodokmen2 {
         public System.Windows.Forms.ToolStripMenuItem předkaToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem speciálníVztahČarouToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem speciálníVztahNekonečnemToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem novýToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem otevřítToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem uložitToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem uložitJakoToolStripMenuItem;
+        public System.Windows.Forms.ToolStripSeparator toolStripSeparator12;
+        public System.Windows.Forms.ToolStripMenuItem vlastnostiRodokmenuToolStripMenuItem;
+        public System.Windows.Forms.ToolStripSeparator toolStripSeparator13;
         public System.Windows.Forms.MenuStrip menuStrip1;
         public System.Windows.Forms.ToolStrip toolStrip1;
         public StavovyRadek statusBar;

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using System;
 using System.Collections;
+using System.Linq;
 using System.Drawing;
 
 namespace Rodokmen2
@@ -288,15 +289,28 @@ namespace Rodokmen2
         {
             InitializeComponent();
             soubory = new Soubory(this);
+            vlast = new Vlastnosti(this);
+            NovyRodokmen();
+        }
+
+        /// <summary>
+        /// An empty tree with its settings in place of the one shown.
+        /// </summary>
+        public void NovyRodokmen()
+        {
+            foreach (Control stary in panel.Controls.Cast<Control>().ToArray())
+                stary.Dispose();
             // Nastav reads panel.MaximumSize, which InitializeComponent has set.
             nastaveni = new Nastav(this);
-            vlast = new Vlastnosti(this);
             databaze = new Datab(this, vlast);
             panelPrepisPolozku = new PanelPrepisPolozku(this);
             panel.Controls.Add(panelPrepisPolozku);
             panel.Size = nastaveni.VelikostPaneluPrepoctena;
+            NastavPoziciPanelu();
+            PanelPozice = Point.Empty;
             ZmenaOznaceni();
             databaze.NastavDostupnostTlacitekVpredZpet();
+            panel.Invalidate();
         }
 
         /// <summary>
@@ -781,6 +795,27 @@ namespace Rodokmen2
             for (int a = 0; a < databaze.pocetLidi; a++)
                 databaze[a].Oznaceno = true;
             ZmenaOznaceni();
+        }
+
+        private void nový_Click(object sender, EventArgs e) { soubory.Novy(); }
+        private void otevřít_Click(object sender, EventArgs e) { soubory.OtevritDialog(); }
+        private void uložit_Click(object sender, EventArgs e) { soubory.Uloz(); }
+        private void uložitJako_Click(object sender, EventArgs e) { soubory.UlozJako(); }
+
+        private void vlastnostiRodokmenu_Click(object sender, EventArgs e)
+        {
+            if (new VlastnostiRodokmenu(nastaveni).ShowDialog(this) != DialogResult.OK) return;
+            // The name may have rewritten the title, so the asterisk is put back as after a
+            // first change.
+            databaze.dataZmenena = false;
+            databaze.DataZmenena();
+            databaze.PrekresliVsechnyOsoby();
+        }
+
+        private void FormRP_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (!soubory.DotazUlozit())
+                e.Cancel = true;
         }
 
         private void konecToolStripMenuItem_Click(object sender, EventArgs e)

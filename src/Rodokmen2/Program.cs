@@ -50,6 +50,8 @@ namespace Rodokmen2
                     kontext.ExitThread();
             };
             okno.Show();
+            if (args.Length > 0)
+                okno.soubory.Otevri(args[0]);
             return okno;
         }
     }

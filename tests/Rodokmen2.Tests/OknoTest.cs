@@ -16,7 +16,7 @@ namespace Rodokmen2.Tests
             okno = Program.NoveOknoProgramu(new string[0], true, false, null);
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             okno.databaze.DataUlozena();
             okno.Close();
