@@ -95,6 +95,7 @@ namespace Rodokmen2
                 p.MouseDown += delegate(object o, MouseEventArgs e) { this.databaze.formRP.OsobaMouseDown(this, e); };
                 p.MouseMove += delegate(object o, MouseEventArgs e) { this.databaze.formRP.OsobaMouseMove(this, e); };
                 p.MouseUp += delegate(object o, MouseEventArgs e) { this.databaze.formRP.OsobaMouseUp(this, e); };
+                p.DoubleClick += delegate { this.databaze.formRP.UpravVlastnostiOsoby(); };
                 panel.Controls.Add(p);
                 p.BringToFront();
             }

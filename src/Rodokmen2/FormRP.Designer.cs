@@ -107,6 +107,7 @@ namespace Rodokmen2 {
             this.toolStripSeparator12 = new System.Windows.Forms.ToolStripSeparator();
             this.vlastnostiRodokmenuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator13 = new System.Windows.Forms.ToolStripSeparator();
+            this.panelVlastnosti = new System.Windows.Forms.Panel();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.statusBar = new StavovyRadek();
@@ -336,6 +337,7 @@ namespace Rodokmen2 {
             this.jednoducháZměnaÚdajůToolStripMenuItem.Name = "jednoducháZměnaÚdajůToolStripMenuItem";
             this.jednoducháZměnaÚdajůToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.F2)));
             this.jednoducháZměnaÚdajůToolStripMenuItem.Text = "&Rychlá změna údajů";
+            this.jednoducháZměnaÚdajůToolStripMenuItem.Click += new System.EventHandler(this.jednoducháZměnaÚdajů_Click);
             // 
             // vlastnostiVztahůToolStripMenuItem
             // 
@@ -347,6 +349,7 @@ namespace Rodokmen2 {
             // 
             this.vlastnostiToolStripMenuItem1.Name = "vlastnostiToolStripMenuItem1";
             this.vlastnostiToolStripMenuItem1.Text = "&Vlastnosti\tEnter";
+            this.vlastnostiToolStripMenuItem1.Click += new System.EventHandler(this.vlastnostiOsoby_Click);
             // 
             // nástrojeToolStripMenuItem
             // 
@@ -568,6 +571,7 @@ namespace Rodokmen2 {
             this.toolStripButton2.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton2.Name = "toolStripButton2";
             this.toolStripButton2.Text = "Vlastnosti";
+            this.toolStripButton2.Click += new System.EventHandler(this.vlastnostiOsoby_Click);
             // 
             // novaOsobaToolStripMenuItem
             // 
@@ -757,6 +761,16 @@ namespace Rodokmen2 {
             // 
             this.toolStripSeparator13.Name = "toolStripSeparator13";
             // 
+            // panelVlastnosti
+            // 
+            this.panelVlastnosti.AutoScroll = true;
+            this.panelVlastnosti.BackColor = System.Drawing.Color.White;
+            this.panelVlastnosti.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panelVlastnosti.Dock = System.Windows.Forms.DockStyle.Right;
+            this.panelVlastnosti.Name = "panelVlastnosti";
+            this.panelVlastnosti.Size = new System.Drawing.Size(220, 502);
+            this.panelVlastnosti.TabIndex = 4;
+            // 
             // statusBar
             // 
             this.statusBar.Location = new System.Drawing.Point(0, 551);
@@ -788,8 +802,9 @@ namespace Rodokmen2 {
             // 
             // FormRP
             // 
-            this.ClientSize = new System.Drawing.Size(792, 573);
+            this.ClientSize = new System.Drawing.Size(1000, 680);
             this.Controls.Add(this.panelPlocha);
+            this.Controls.Add(this.panelVlastnosti);
             this.Controls.Add(this.statusBar);
             this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.menuStrip1);
@@ -898,6 +913,7 @@ namespace Rodokmen2 {
         public System.Windows.Forms.ToolStripSeparator toolStripSeparator12;
         public System.Windows.Forms.ToolStripMenuItem vlastnostiRodokmenuToolStripMenuItem;
         public System.Windows.Forms.ToolStripSeparator toolStripSeparator13;
+        public System.Windows.Forms.Panel panelVlastnosti;
         public System.Windows.Forms.MenuStrip menuStrip1;
         public System.Windows.Forms.ToolStrip toolStrip1;
         public StavovyRadek statusBar;

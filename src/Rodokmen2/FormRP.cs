@@ -419,7 +419,7 @@ namespace Rodokmen2
         /// </summary>
         public void OsobaMouseDown(Clovek clovek, MouseEventArgs e)
         {
-            if (e.Button != MouseButtons.Left) return;
+            if (e.Button != MouseButtons.Left || !ZavriRychlouZmenu()) return;
             if (databaze.urcovatVztah.Urcovat)
             {
                 DokonciVztah(clovek);
@@ -484,6 +484,7 @@ namespace Rodokmen2
 
         private void panel_MouseDown(object sender, MouseEventArgs e)
         {
+            if (!ZavriRychlouZmenu()) return;
             if (databaze.urcovatVztah.Urcovat)
             {
                 databaze.urcovatVztah.Urcovat = false;
@@ -497,7 +498,104 @@ namespace Rodokmen2
         {
             if (e.KeyCode == Keys.Escape && databaze.urcovatVztah.Urcovat)
                 databaze.urcovatVztah.Urcovat = false;
+            if (e.KeyCode == Keys.Enter && !databaze.zobrazenPanelRychlaZmena && vlastnostiToolStripMenuItem1.Enabled)
+            {
+                e.SuppressKeyPress = true;
+                UpravVlastnostiOsoby();
+            }
         }
+
+        #endregion
+
+        #region Údaje osoby
+
+        /// <summary>
+        /// Draws the person again with the lines of its family.
+        /// </summary>
+        public void PrekresliOsobu(Clovek clovek)
+        {
+            databaze.PridatKPrekresleni(clovek.cislo);
+            databaze.PridatKPrekresleni(clovek.predek);
+            for (int i = 0; i < clovek.pocetPartneru; i++) databaze.PridatKPrekresleni(clovek.partneri[i]);
+            foreach (int potomek in clovek.potomci) databaze.PridatKPrekresleni(potomek);
+            databaze.Prekresli(true);
+            vlast.Prepis();
+        }
+
+        /// <summary>
+        /// The person properties dialog for the selected person.
+        /// </summary>
+        public void UpravVlastnostiOsoby()
+        {
+            Clovek clovek = databaze.GetCloveka(true);
+            if (clovek == null || !ZavriRychlouZmenu()) return;
+            VlastnostiOsoby dialog = new VlastnostiOsoby(clovek);
+            if (dialog.ShowDialog(this) == DialogResult.OK)
+                ZapisVlastnostiOsoby(clovek, dialog);
+        }
+
+        /// <summary>
+        /// Writes what the dialog holds to the person as one undo step, with the pictures where
+        /// they changed, or only their texts.
+        /// </summary>
+        public void ZapisVlastnostiOsoby(Clovek clovek, VlastnostiOsoby dialog)
+        {
+            Krok.DilciKrok dilciKrok = new Krok.DilciKrok();
+            if (dialog.ObrazkyZmeneny)
+            {
+                dilciKrok.clovek = clovek;
+                dilciKrok.zpet = dilciKrok.vpred = databaze.UpravKrokSObrazky;
+            }
+            else if (dialog.PopiskyObrazkuZmeneny)
+            {
+                dilciKrok.SetClovekJenPopiskyObrazku(clovek);
+                dilciKrok.zpet = dilciKrok.vpred = databaze.UpravKrokJenPopiskyObrazku;
+            }
+            else
+            {
+                dilciKrok = new Krok.DilciKrok(clovek, databaze.UpravKrokBezObrazku, databaze.UpravKrokBezObrazku);
+            }
+            for (int i = 0; i < Popisky.pocetVlastOsoby; i++)
+                clovek.hodnotyStr[i] = dialog.poleOsoby[i].Text;
+            for (int i = 0; i < Popisky.pocetVlastDatumu; i++)
+                clovek.hodnotyStr[Popisky.pocetVlastOsoby + i] = dialog.poleDatumu[i].Text;
+            clovek.obrazky = dialog.Obrazky();
+            Krok krok = new Krok("Vlastnosti osoby");
+            krok.dilciKroky.Add(dilciKrok);
+            databaze.PridejAkci(krok);
+            databaze.DataZmenena();
+            PrekresliOsobu(clovek);
+        }
+
+        /// <summary>
+        /// Opens the quick-change panel over the selected person.
+        /// </summary>
+        public void RychlaZmena()
+        {
+            Clovek clovek = databaze.GetCloveka(true);
+            if (clovek != null)
+                panelPrepisPolozku.Zobraz(clovek);
+        }
+
+        /// <summary>
+        /// Keeps the values of the quick-change panel and closes it; false while a date in it is
+        /// wrong.
+        /// </summary>
+        public bool ZavriRychlouZmenu()
+        {
+            try
+            {
+                panelPrepisPolozku.Zrusit(true);
+                return true;
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+        }
+
+        private void vlastnostiOsoby_Click(object sender, EventArgs e) { UpravVlastnostiOsoby(); }
+        private void jednoducháZměnaÚdajů_Click(object sender, EventArgs e) { RychlaZmena(); }
 
         #endregion
 
@@ -623,6 +721,8 @@ namespace Rodokmen2
             databaze.KontrolaPozice(true);
             databaze.PrekresliVsechnyOsoby();
             ZmenaOznaceni();
+            if (Registry.poVlozeniRychlaZmena)
+                RychlaZmena();
         }
 
         /// <summary>
@@ -708,6 +808,8 @@ namespace Rodokmen2
             databaze.PridatKPrekresleni(cislo);
             databaze.Prekresli(true);
             ZmenaOznaceni();
+            if (Registry.poVlozeniRychlaZmena)
+                RychlaZmena();
         }
 
         /// <summary>

@@ -49,7 +49,11 @@ namespace Rodokmen2
         public static bool zjistovatNoveVerze { get { return CtiBool("zjistovatNoveVerze", true); } set { ZapisBool("zjistovatNoveVerze", value); } }
         public static bool DoplnovatPrijmeni { get { return CtiBool("DoplnovatPrijmeni", true); } set { ZapisBool("DoplnovatPrijmeni", value); } }
 
-        public static string vlastInfoFont { get { return (string)Cti("vlastInfoFont", "Microsoft Sans Serif"); } set { Zapis("vlastInfoFont", value); } }
+        /// <summary>
+        /// The system's sans-serif family until the user picks another, so that the settings
+        /// dialog finds it among the installed families.
+        /// </summary>
+        public static string vlastInfoFont { get { return (string)Cti("vlastInfoFont", System.Drawing.FontFamily.GenericSansSerif.Name); } set { Zapis("vlastInfoFont", value); } }
 
         /// <summary>
         /// Kept within 1 to 40, the range of the settings dialog.
