@@ -249,17 +249,24 @@ namespace Rodokmen2
             {
                 using (Font pismo = Pismo(1f))
                 {
-                    velikost = TextRenderer.MeasureText(string.Join("\n", radky), pismo);
+                    velikost = TextRenderer.MeasureText(string.Join("\n", radky), pismo, Size.Empty, TextFormatFlags.NoPrefix);
                 }
             }
             panely.panelPopis.Bounds = new Rectangle(panely.panelZnak.Left + (strana - velikost.Width) / 2,
                 panely.panelZnak.Bottom + prep.pozice(2), velikost.Width, velikost.Height);
+            panely.panelPopis.Visible = radky.Length > 0;
+        }
+
+        static void Podklad(Graphics g, Panel kde, Color barva)
+        {
+            using (SolidBrush stetec = new SolidBrush(barva))
+                g.FillRectangle(stetec, 0, 0, kde.Width, kde.Height);
         }
 
         void KresliZnak(Graphics g)
         {
             int s = panely.panelZnak.Width - 1;
-            g.Clear(oznaceno ? barvaOznaceni : Color.White);
+            Podklad(g, panely.panelZnak, oznaceno ? barvaOznaceni : Color.White);
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             using (Pen pero = new Pen(Color.Black, Math.Max(1, prep.pozice(2))))
             {
@@ -298,11 +305,11 @@ namespace Rodokmen2
 
         void KresliPopis(Graphics g)
         {
-            g.Clear(oznaceno ? barvaOznaceni : Color.White);
+            Podklad(g, panely.panelPopis, oznaceno ? barvaOznaceni : Color.White);
             using (Font pismo = Pismo(1f))
             {
                 TextRenderer.DrawText(g, string.Join("\n", RadkyPopisu()), pismo, new Rectangle(Point.Empty, panely.panelPopis.Size),
-                    Color.Black, TextFormatFlags.HorizontalCenter);
+                    Color.Black, TextFormatFlags.HorizontalCenter | TextFormatFlags.NoPrefix);
             }
         }
 
@@ -361,7 +368,7 @@ namespace Rodokmen2
             for (int i = 0; i < pocetPartneru; i++)
             {
                 Clovek clen = databaze[partneri[i]];
-                yCary = Math.Max(yCary, clen.panely.panelPopis.Bottom + prep.pozice(10));
+                yCary = Math.Max(yCary, (clen.panely.panelPopis.Visible ? clen.panely.panelPopis.Bottom : clen.panely.panelZnak.Bottom) + prep.pozice(10));
                 xMin = Math.Min(xMin, clen.StredX);
                 xMax = Math.Max(xMax, clen.StredX);
             }
@@ -376,7 +383,7 @@ namespace Rodokmen2
             for (int i = 0; i < pocetPartneru; i++)
             {
                 Clovek clen = databaze[partneri[i]];
-                int odkud = clen.panely.panelPopis.Height > 0 ? clen.panely.panelPopis.Bottom : clen.panely.panelZnak.Bottom;
+                int odkud = clen.panely.panelPopis.Visible ? clen.panely.panelPopis.Bottom : clen.panely.panelZnak.Bottom;
                 clen.panely.panelDolni.Bounds = cara ? new Rectangle(clen.StredX - t / 2, odkud, t, yCary - odkud) : Rectangle.Empty;
                 clen.panelRovnNakreslen = true;
                 // The caption of the relation stands on the line between the two partners.
@@ -440,7 +447,7 @@ namespace Rodokmen2
             if (text == "") return Size.Empty;
             using (Font pismo = Pismo(0.9f))
             {
-                return TextRenderer.MeasureText(text, pismo);
+                return TextRenderer.MeasureText(text, pismo, Size.Empty, TextFormatFlags.NoPrefix);
             }
         }
 
@@ -449,7 +456,7 @@ namespace Rodokmen2
         /// </summary>
         void KresliText(Graphics g, Panel kde, string text)
         {
-            g.Clear(Color.White);
+            Podklad(g, kde, Color.White);
             Color barva = barvaKPredkum;
             TextFormatFlags zarovnani = TextFormatFlags.Left;
             if (kde == panely.panelVztah)
@@ -462,7 +469,7 @@ namespace Rodokmen2
             }
             using (Font pismo = Pismo(0.9f))
             {
-                TextRenderer.DrawText(g, text, pismo, new Rectangle(Point.Empty, kde.Size), barva, zarovnani);
+                TextRenderer.DrawText(g, text, pismo, new Rectangle(Point.Empty, kde.Size), barva, zarovnani | TextFormatFlags.NoPrefix);
             }
         }
 
@@ -473,6 +480,33 @@ namespace Rodokmen2
         {
             g.Dispose();
             UmistiHorni();
+        }
+
+        /// <summary>
+        /// Draws the person's panels as they lie on the drawing panel, moved by dx, dy: the
+        /// lines, the captions, the symbol and the caption, e.g. into the exported picture.
+        /// </summary>
+        public void KresliDo(Graphics g, int dx, int dy)
+        {
+            foreach (Panel cara in new Panel[] { panely.panelRovn, panely.panelHorni, panely.panelDolni })
+            {
+                if (cara.Width > 0 && cara.Height > 0)
+                    using (SolidBrush stetec = new SolidBrush(cara.BackColor))
+                        g.FillRectangle(stetec, cara.Left + dx, cara.Top + dy, cara.Width, cara.Height);
+            }
+            System.Drawing.Drawing2D.GraphicsState stav = g.Save();
+            foreach (Panel p in new Panel[] { panely.panelVztah, panely.panelKPredkum, panely.panelZnak, panely.panelPopis })
+            {
+                if (p.Width == 0 || p.Height == 0 || !p.Visible) continue;
+                g.Restore(stav);
+                stav = g.Save();
+                g.TranslateTransform(p.Left + dx, p.Top + dy);
+                g.SetClip(new Rectangle(Point.Empty, p.Size));
+                if (p == panely.panelZnak) KresliZnak(g);
+                else if (p == panely.panelPopis) KresliPopis(g);
+                else KresliText(g, p, p == panely.panelVztah ? TextVztahu() : TextKPredkum());
+            }
+            g.Restore(stav);
         }
 
         public void NastavitPriznakyNenakresleno()

@@ -138,7 +138,7 @@ namespace Rodokmen2
 
             // export do HTML vyžaduje vybrat zvláštní soubor
             if (typExportu == Export.TypExportu.HTMLupload)
-                cestaKSouboru = slozka + "\\index.php";
+                cestaKSouboru = Path.Combine(slozka, "index.php");
             else
             {
                 try { VyberSouboru(typExportu, nastaveni.normalne); }
@@ -163,7 +163,7 @@ namespace Rodokmen2
                     // For HTML the helper folder sits next to the page, e.g. C:\x\strom.html gives
                     // C:\x\strom_soubory; for upload the files go straight into the given folder
                     // next to index.php.
-                    hHTML = Path.GetDirectoryName(cestaKSouboru) + (typExportu == Export.TypExportu.HTML ? "\\" + Path.GetFileNameWithoutExtension(cestaKSouboru) + "_soubory" : "");
+                    hHTML = Path.GetDirectoryName(cestaKSouboru) + (typExportu == Export.TypExportu.HTML ? Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(cestaKSouboru) + "_soubory" : "");
                     Directory.CreateDirectory(hHTML);
                 }
                 catch
@@ -172,7 +172,7 @@ namespace Rodokmen2
                     return null;
                 }
 
-                s = hHTML + "\\" + souborBitmapaHTML;
+                s = hHTML + Path.DirectorySeparatorChar + souborBitmapaHTML;
             }
 
             ExportVlastni eu = null;
@@ -409,10 +409,10 @@ namespace Rodokmen2
                     {Resources.headerModry, Resources.levyHorniModry, Resources.pravyHorniModry },
                     {Resources.headerHnedy, Resources.levyHorniHnedy, Resources.pravyHorniHnedy }
                 };
-                zdroj[exportVysledek.barvaRamecku, 0].Save(exportVysledek.cestaSlozkaSoubory + "\\header.bmp", ImageFormat.Bmp);
-                zdroj[exportVysledek.barvaRamecku, 1].Save(exportVysledek.cestaSlozkaSoubory + "\\levyHorni.bmp", ImageFormat.Bmp);
-                zdroj[exportVysledek.barvaRamecku, 2].Save(exportVysledek.cestaSlozkaSoubory + "\\pravyHorni.bmp", ImageFormat.Bmp);
-                Resources.zvetsit.Save(exportVysledek.cestaSlozkaSoubory + "\\zvetsit.bmp", ImageFormat.Bmp);
+                zdroj[exportVysledek.barvaRamecku, 0].Save(Path.Combine(exportVysledek.cestaSlozkaSoubory, "header.bmp"), ImageFormat.Bmp);
+                zdroj[exportVysledek.barvaRamecku, 1].Save(Path.Combine(exportVysledek.cestaSlozkaSoubory, "levyHorni.bmp"), ImageFormat.Bmp);
+                zdroj[exportVysledek.barvaRamecku, 2].Save(Path.Combine(exportVysledek.cestaSlozkaSoubory, "pravyHorni.bmp"), ImageFormat.Bmp);
+                Resources.zvetsit.Save(Path.Combine(exportVysledek.cestaSlozkaSoubory, "zvetsit.bmp"), ImageFormat.Bmp);
                 StreamWriter sw2 = new StreamWriter(exportVysledek.cestaSlozkaSoubory + "\\noscript.html", false, Encoding.UTF8);
                 sw2.Write(Resources.NoScript);
                 sw2.Close();

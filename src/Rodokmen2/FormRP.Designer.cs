@@ -108,6 +108,9 @@ namespace Rodokmen2 {
             this.vlastnostiRodokmenuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator13 = new System.Windows.Forms.ToolStripSeparator();
             this.panelVlastnosti = new System.Windows.Forms.Panel();
+            this.exportDoObrázkuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportDoHTMLToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator14 = new System.Windows.Forms.ToolStripSeparator();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.statusBar = new StavovyRadek();
@@ -139,6 +142,9 @@ namespace Rodokmen2 {
             this.uložitToolStripMenuItem,
             this.uložitJakoToolStripMenuItem,
             this.toolStripSeparator12,
+            this.exportDoObrázkuToolStripMenuItem,
+            this.exportDoHTMLToolStripMenuItem,
+            this.toolStripSeparator14,
             this.vlastnostiRodokmenuToolStripMenuItem,
             this.toolStripSeparator13,
             this.konecToolStripMenuItem});
@@ -771,6 +777,22 @@ namespace Rodokmen2 {
             this.panelVlastnosti.Size = new System.Drawing.Size(220, 502);
             this.panelVlastnosti.TabIndex = 4;
             // 
+            // exportDoObrázkuToolStripMenuItem
+            // 
+            this.exportDoObrázkuToolStripMenuItem.Name = "exportDoObrázkuToolStripMenuItem";
+            this.exportDoObrázkuToolStripMenuItem.Text = "Export do &obrázku...";
+            this.exportDoObrázkuToolStripMenuItem.Click += new System.EventHandler(this.exportDoObrázku_Click);
+            // 
+            // exportDoHTMLToolStripMenuItem
+            // 
+            this.exportDoHTMLToolStripMenuItem.Name = "exportDoHTMLToolStripMenuItem";
+            this.exportDoHTMLToolStripMenuItem.Text = "Export do &HTML...";
+            this.exportDoHTMLToolStripMenuItem.Click += new System.EventHandler(this.exportDoHTML_Click);
+            // 
+            // toolStripSeparator14
+            // 
+            this.toolStripSeparator14.Name = "toolStripSeparator14";
+            // 
             // statusBar
             // 
             this.statusBar.Location = new System.Drawing.Point(0, 551);
@@ -914,6 +936,9 @@ namespace Rodokmen2 {
         public System.Windows.Forms.ToolStripMenuItem vlastnostiRodokmenuToolStripMenuItem;
         public System.Windows.Forms.ToolStripSeparator toolStripSeparator13;
         public System.Windows.Forms.Panel panelVlastnosti;
+        public System.Windows.Forms.ToolStripMenuItem exportDoObrázkuToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem exportDoHTMLToolStripMenuItem;
+        public System.Windows.Forms.ToolStripSeparator toolStripSeparator14;
         public System.Windows.Forms.MenuStrip menuStrip1;
         public System.Windows.Forms.ToolStrip toolStrip1;
         public StavovyRadek statusBar;

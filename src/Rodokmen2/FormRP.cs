@@ -377,8 +377,8 @@ namespace Rodokmen2
                     if (vztah.zobrazit[2 + i] && vztah.hodnotyStr[i].Trim() != "") text += vztah.hodnotyStr[i].Trim() + "\n";
                 using (Font pismo = new Font(nastaveni.font, Math.Max(1f, (float)(7 * nastaveni.zvetseni))))
                 {
-                    TextRenderer.DrawText(g, text.TrimEnd(), pismo, new Point(stred.X - TextRenderer.MeasureText(text.TrimEnd(), pismo).Width / 2,
-                        stred.Y + ikona.Height / 2), vztah.barva);
+                    TextRenderer.DrawText(g, text.TrimEnd(), pismo, new Point(stred.X - TextRenderer.MeasureText(text.TrimEnd(), pismo, Size.Empty, TextFormatFlags.NoPrefix).Width / 2,
+                        stred.Y + ikona.Height / 2), vztah.barva, TextFormatFlags.NoPrefix);
                 }
             }
         }
@@ -912,6 +912,16 @@ namespace Rodokmen2
             databaze.dataZmenena = false;
             databaze.DataZmenena();
             databaze.PrekresliVsechnyOsoby();
+        }
+
+        private void exportDoObrázku_Click(object sender, EventArgs e)
+        {
+            new Export(this).UlozObr(Export.TypExportu.obrazekTisk, null);
+        }
+
+        private void exportDoHTML_Click(object sender, EventArgs e)
+        {
+            new Export(this).UlozHTML(Export.TypExportu.HTML, null, "");
         }
 
         private void FormRP_FormClosing(object sender, FormClosingEventArgs e)

@@ -18,7 +18,7 @@ namespace Rodokmen2
         public int okraj = 20;
         public bool doplnitNadpis = false;
         /// <summary>
-        /// Size of the HTML page's picture, as an index of the sizes the dialog offers.
+        /// The longest side of the HTML page's picture in pixels, 0 for no limit.
         /// </summary>
         public int velikostHTML = 0;
         public int mocnitelZvetseni = Nastav.zaklMocnitel;

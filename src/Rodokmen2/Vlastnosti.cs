@@ -107,12 +107,60 @@ namespace Rodokmen2
                 Clipboard.SetText(text.ToString());
         }
 
+        /// <summary>
+        /// One page of the HTML export for the person: the filled fields and dates, and the
+        /// pictures saved beside the page.
+        /// </summary>
         public void OsobaHTML(Clovek clovek, string cesta)
         {
+            cesta = cesta.Replace('\\', Path.DirectorySeparatorChar);
+            HTMLEncoder enc = new HTMLEncoder(true);
+            StringBuilder html = new StringBuilder();
+            string jmeno = string.Join(" ", clovek.RadkyPopisu(), 0, Math.Min(2, clovek.RadkyPopisu().Length));
+            html.Append(ZacatekHTML(jmeno == "" ? "Osoba" : enc.Nahrad(jmeno)));
+            html.Append("<table>\n");
+            foreach (KeyValuePair<string, string> polozka in Polozky(clovek))
+                html.Append("<tr><th>" + enc.Nahrad(polozka.Key) + "</th><td>" + enc.Nahrad(polozka.Value) + "</td></tr>\n");
+            html.Append("</table>\n");
+            string zaklad = Path.GetFileNameWithoutExtension(cesta);
+            for (int i = 0; i < clovek.obrazky.Count; i++)
+            {
+                Obr obr = (Obr)clovek.obrazky[i];
+                string soubor = zaklad + "_" + i + ".jpg";
+                using (FileStream fs = new FileStream(Path.Combine(Path.GetDirectoryName(cesta), soubor), FileMode.Create))
+                    obr.obr.UlozDoSouboru(fs);
+                html.Append("<p><img src=\"" + soubor + "\" alt=\"" + enc.Nahrad(obr.ToString()) + "\" style=\"max-width: 100%\" /><br />");
+                for (int j = 0; j < obr.hodnotyStr.Length; j++)
+                    if (obr.hodnotyStr[j].Trim() != "") html.Append(enc.Nahrad(obr.hodnotyStr[j]) + "<br />");
+                html.Append("</p>\n");
+            }
+            html.Append("</body>\n</html>\n");
+            File.WriteAllText(cesta, html.ToString(), Encoding.UTF8);
         }
 
+        /// <summary>
+        /// The page of the HTML export about the tree itself.
+        /// </summary>
         public void VlastRodokHTML(Datab databaze, string cesta)
         {
+            HTMLEncoder enc = new HTMLEncoder(true);
+            Nastav nastaveni = formRP.nastaveni;
+            StringBuilder html = new StringBuilder(ZacatekHTML(enc.Nahrad(nastaveni.jmenoOriznute)));
+            html.Append("<table>\n");
+            string[,] radky = new string[,] { { "Autor", nastaveni.autor }, { "Klíčová slova", nastaveni.klicSlova },
+                { "Komentář", nastaveni.komentar }, { "Počet osob", databaze.pocetLidi.ToString() } };
+            for (int i = 0; i < radky.GetLength(0); i++)
+                if (radky[i, 1].Trim() != "")
+                    html.Append("<tr><th>" + radky[i, 0] + "</th><td>" + enc.Nahrad(radky[i, 1]) + "</td></tr>\n");
+            html.Append("</table>\n<p>Kliknutím na osobu v rodokmenu zobrazíte její údaje.</p>\n</body>\n</html>\n");
+            File.WriteAllText(cesta, html.ToString(), Encoding.UTF8);
+        }
+
+        static string ZacatekHTML(string nadpis)
+        {
+            return "<!DOCTYPE html>\n<html>\n<head>\n<meta charset=\"utf-8\" />\n<title>" + nadpis + "</title>\n" +
+                "<style>body { font-family: sans-serif; font-size: 10pt; } th { text-align: left; vertical-align: top; padding-right: 8px; }</style>\n" +
+                "</head>\n<body>\n<h1>" + nadpis + "</h1>\n";
         }
     }
 }
