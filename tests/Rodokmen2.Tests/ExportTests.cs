@@ -11,19 +11,11 @@ namespace Rodokmen2.Tests
 {
     public class ExportTests : OknoTest
     {
-        void Rodina()
-        {
-            Db.NovyClovek(Pohlavi.muž, 300, 300, -1, -1, okno.panel, okno.nastaveni, false);
-            Db.NovyClovek(Pohlavi.žena, 420, 300, -1, 0, okno.panel, okno.nastaveni, false);
-            Db.NovyClovek(Pohlavi.neznámé, 360, 450, 0, -1, okno.panel, okno.nastaveni, false);
-            Db[0].hodnotyStr[1] = "Jan & syn";
-            Db.PrekresliVsechnyOsoby();
-        }
-
         [Fact]
         public void ImageExportHoldsThePeopleWhereTheyAre()
         {
             Rodina();
+            Db[0].hodnotyStr[1] = "Jan & syn";
             ExportVlastni export = new ExportVlastni(false, okno, null, 20, false, "Export do obrázku", "Ukládám...",
                 Export.TypExportu.obrazekTisk, 0, Nastav.zaklMocnitel + 2);
             export.ShowDialog(okno);
@@ -50,6 +42,7 @@ namespace Rodokmen2.Tests
         public void HtmlExportWritesMapAndPages()
         {
             Rodina();
+            Db[0].hodnotyStr[1] = "Jan & syn";
             okno.nastaveni.jmeno = "Rod <Nováků>";
             string slozka = Path.Combine(Path.GetTempPath(), "rodokmen-html-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(slozka);

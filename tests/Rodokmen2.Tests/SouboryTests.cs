@@ -21,13 +21,6 @@ namespace Rodokmen2.Tests
             base.Dispose();
         }
 
-        void Rodina()
-        {
-            Db.NovyClovek(Pohlavi.muž, 300, 300, -1, -1, okno.panel, okno.nastaveni, false);
-            Db.NovyClovek(Pohlavi.žena, 420, 300, -1, 0, okno.panel, okno.nastaveni, false);
-            Db.NovyClovek(Pohlavi.neznámé, 360, 450, 0, -1, okno.panel, okno.nastaveni, false);
-        }
-
         [Fact]
         public void SavedTreeOpensAgainWithLinksRelationsPicturesAndSettings()
         {

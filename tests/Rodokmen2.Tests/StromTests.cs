@@ -11,17 +11,6 @@ namespace Rodokmen2.Tests
     /// </summary>
     public class StromTests : OknoTest
     {
-        /// <summary>
-        /// A couple (0, 1) and their child (2) below them.
-        /// </summary>
-        void Rodina()
-        {
-            Db.NovyClovek(Pohlavi.muž, 300, 300, -1, -1, okno.panel, okno.nastaveni, false);
-            Db.NovyClovek(Pohlavi.žena, 420, 300, -1, 0, okno.panel, okno.nastaveni, false);
-            Db.NovyClovek(Pohlavi.neznámé, 360, 450, 0, -1, okno.panel, okno.nastaveni, false);
-            Db.PrekresliVsechnyOsoby();
-        }
-
         [Fact]
         public void AddedPersonIsSelectedAndUndone()
         {
