@@ -111,6 +111,7 @@ namespace Rodokmen2 {
             this.exportDoObrázkuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exportDoHTMLToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator14 = new System.Windows.Forms.ToolStripSeparator();
+            this.importGEDCOMToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.statusBar = new StavovyRadek();
@@ -144,6 +145,7 @@ namespace Rodokmen2 {
             this.toolStripSeparator12,
             this.exportDoObrázkuToolStripMenuItem,
             this.exportDoHTMLToolStripMenuItem,
+            this.importGEDCOMToolStripMenuItem,
             this.toolStripSeparator14,
             this.vlastnostiRodokmenuToolStripMenuItem,
             this.toolStripSeparator13,
@@ -793,6 +795,12 @@ namespace Rodokmen2 {
             // 
             this.toolStripSeparator14.Name = "toolStripSeparator14";
             // 
+            // importGEDCOMToolStripMenuItem
+            // 
+            this.importGEDCOMToolStripMenuItem.Name = "importGEDCOMToolStripMenuItem";
+            this.importGEDCOMToolStripMenuItem.Text = "&Import GEDCOM...";
+            this.importGEDCOMToolStripMenuItem.Click += new System.EventHandler(this.importGEDCOM_Click);
+            // 
             // statusBar
             // 
             this.statusBar.Location = new System.Drawing.Point(0, 551);
@@ -939,6 +947,7 @@ namespace Rodokmen2 {
         public System.Windows.Forms.ToolStripMenuItem exportDoObrázkuToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem exportDoHTMLToolStripMenuItem;
         public System.Windows.Forms.ToolStripSeparator toolStripSeparator14;
+        public System.Windows.Forms.ToolStripMenuItem importGEDCOMToolStripMenuItem;
         public System.Windows.Forms.MenuStrip menuStrip1;
         public System.Windows.Forms.ToolStrip toolStrip1;
         public StavovyRadek statusBar;

@@ -924,6 +924,15 @@ namespace Rodokmen2
             new Export(this).UlozHTML(Export.TypExportu.HTML, null, "");
         }
 
+        private void importGEDCOM_Click(object sender, EventArgs e)
+        {
+            new GEDCOM_ZastreseniNacteni(this).Nacti();
+            // Under Mono the progress window, modal on its own thread, leaves the program's
+            // windows disabled when it closes.
+            foreach (Form okno in Application.OpenForms)
+                okno.Enabled = true;
+        }
+
         private void FormRP_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (!soubory.DotazUlozit())

@@ -1,0 +1,76 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using GeneaGedcom;
+using Rodokmen2;
+using Xunit;
+
+namespace Rodokmen2.Tests
+{
+    public class GedcomTests : OknoTest
+    {
+        const string rodina =
+            "0 HEAD\n1 CHAR {0}\n" +
+            "0 @I1@ INDI\n1 NAME Josef /Dvořák/\n1 SEX M\n1 BIRT\n2 DATE 3 MAR 1870\n2 PLAC Brno\n1 OCCU kovář\n1 _VLASTNI něco\n" +
+            "0 @I2@ INDI\n1 NAME Anna /Dvořáková/\n1 SEX F\n1 NOTE První řádek\n2 CONT druhý\n2 CONC  řádek\n" +
+            "0 @I3@ INDI\n1 NAME Jan Karel /Dvořák/\n2 NPFX Ing.\n1 SEX M\n1 DEAT\n2 DATE ABT 1950\n" +
+            "0 @F1@ FAM\n1 HUSB @I1@\n1 WIFE @I2@\n1 CHIL @I3@\n1 MARR\n2 DATE 10 JUN 1898\n0 TRLR\n";
+
+        static string Soubor(string kodovani, Encoding encoding)
+        {
+            string cesta = Path.Combine(Path.GetTempPath(), "rodina-" + Guid.NewGuid().ToString("N") + ".ged");
+            File.WriteAllBytes(cesta, encoding.GetBytes(string.Format(rodina, kodovani)));
+            return cesta;
+        }
+
+        [Theory]
+        [InlineData("UTF-8", 65001)]
+        [InlineData("ANSI", 1250)]
+        public void ReaderFillsRecordsInTheHeadersEncoding(string kodovani, int stranka)
+        {
+            string cesta = Soubor(kodovani, Encoding.GetEncoding(stranka));
+            LineageLinkedGedcom gedcom = GedcomReader.Read(cesta, null);
+            File.Delete(cesta);
+
+            Assert.Equal(kodovani, gedcom.Header.CharacterSet);
+            Assert.NotNull(gedcom.Trailer);
+            IndividualRecord[] osoby = gedcom.Records.OfType<IndividualRecord>().ToArray();
+            Assert.Equal(new[] { "@I1@", "@I2@", "@I3@" }, osoby.Select(o => o.XRef).ToArray());
+            Assert.Equal("Dvořák", osoby[0].Names[0].Surname);
+            Assert.Equal("Josef", osoby[0].Names[0].GivenName);
+            Assert.Equal("3 MAR 1870", osoby[0].Birth.DateString);
+            Assert.Equal("Brno", osoby[0].Birth.Place.Text);
+            Assert.Equal("kovář", osoby[0].Occupations[0].Text);
+            Assert.Equal("První řádek\ndruhý řádek", osoby[1].Notes[0].Text);
+            Assert.Equal("Ing.", osoby[2].Names[0].Prefix);
+            FamilyRecord rodina = gedcom.Records.OfType<FamilyRecord>().Single();
+            Assert.Equal("@I1@", rodina.HusbandXRef);
+            Assert.Equal(new[] { "@I3@" }, rodina.ChildXRefs.ToArray());
+            Assert.Equal("10 JUN 1898", rodina.Marriage.DateString);
+        }
+
+        [Fact]
+        public void ImportMakesPeopleLinksAndMarriage()
+        {
+            string cesta = Soubor("UTF-8", new UTF8Encoding(false));
+            new GEDCOM(cesta, okno, null, null).Nacti();
+            File.Delete(cesta);
+
+            Assert.Equal(3, Db.pocetLidi);
+            Assert.Equal(Pohlavi.žena, Db[1].pohlavi);
+            Assert.Equal(new[] { "Ing.", "Jan", "Karel", "", "Dvořák" }, Db[2].hodnotyStr.Take(5).ToArray());
+            Assert.Equal("3.3.1870", Db[0].Datum(0));
+            Assert.Equal("ABT 1950", Db[2].Datum(1));
+            Assert.Equal("Brno", Db[0].hodnotyStr[9]);
+            Assert.Equal(0, Db[1].partner);
+            Assert.Equal(0, Db[2].predek);
+            Vztah vztah = Db.najdiVztah(0, 1, false);
+            Assert.Equal(TypVztahu.manzele, vztah.typ);
+            Assert.Equal("10.6.1898", vztah.hodnotyStr[0]);
+            Assert.True(Db[2].y > Db[0].y);
+            Assert.Equal(Db[0].y, Db[1].y);
+            Assert.True(Db.dataZmenena);
+        }
+    }
+}
