@@ -293,10 +293,10 @@ namespace Rodokmen2
 
         void backWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // The window must be allowed to close first, or Hide would not end the modal
-            // ShowDialog in UlozHTML.
+            // The window must be allowed to close first, or Close would not end the modal
+            // ShowDialog in UlozHTML; under Mono only closing gives the owner back its input.
             progressBarWindow.ZakazatVypnuti = false;
-            progressBarWindow.Hide();
+            progressBarWindow.Close();
             progressBarWindow = null;
         }
 

@@ -112,6 +112,7 @@ namespace Rodokmen2 {
             this.exportDoHTMLToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator14 = new System.Windows.Forms.ToolStripSeparator();
             this.importGEDCOMToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zpřístupnitNaInternetuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.statusBar = new StavovyRadek();
@@ -145,6 +146,7 @@ namespace Rodokmen2 {
             this.toolStripSeparator12,
             this.exportDoObrázkuToolStripMenuItem,
             this.exportDoHTMLToolStripMenuItem,
+            this.zpřístupnitNaInternetuToolStripMenuItem,
             this.importGEDCOMToolStripMenuItem,
             this.toolStripSeparator14,
             this.vlastnostiRodokmenuToolStripMenuItem,
@@ -801,6 +803,12 @@ namespace Rodokmen2 {
             this.importGEDCOMToolStripMenuItem.Text = "&Import GEDCOM...";
             this.importGEDCOMToolStripMenuItem.Click += new System.EventHandler(this.importGEDCOM_Click);
             // 
+            // zpřístupnitNaInternetuToolStripMenuItem
+            // 
+            this.zpřístupnitNaInternetuToolStripMenuItem.Name = "zpřístupnitNaInternetuToolStripMenuItem";
+            this.zpřístupnitNaInternetuToolStripMenuItem.Text = "&Zpřístupnit na Internetu...";
+            this.zpřístupnitNaInternetuToolStripMenuItem.Click += new System.EventHandler(this.zpřístupnitNaInternetu_Click);
+            // 
             // statusBar
             // 
             this.statusBar.Location = new System.Drawing.Point(0, 551);
@@ -948,6 +956,7 @@ namespace Rodokmen2 {
         public System.Windows.Forms.ToolStripMenuItem exportDoHTMLToolStripMenuItem;
         public System.Windows.Forms.ToolStripSeparator toolStripSeparator14;
         public System.Windows.Forms.ToolStripMenuItem importGEDCOMToolStripMenuItem;
+        public System.Windows.Forms.ToolStripMenuItem zpřístupnitNaInternetuToolStripMenuItem;
         public System.Windows.Forms.MenuStrip menuStrip1;
         public System.Windows.Forms.ToolStrip toolStrip1;
         public StavovyRadek statusBar;

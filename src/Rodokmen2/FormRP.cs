@@ -924,13 +924,14 @@ namespace Rodokmen2
             new Export(this).UlozHTML(Export.TypExportu.HTML, null, "");
         }
 
+        private void zpřístupnitNaInternetu_Click(object sender, EventArgs e)
+        {
+            new UploadRizeni(this).Uploaduj();
+        }
+
         private void importGEDCOM_Click(object sender, EventArgs e)
         {
             new GEDCOM_ZastreseniNacteni(this).Nacti();
-            // Under Mono the progress window, modal on its own thread, leaves the program's
-            // windows disabled when it closes.
-            foreach (Form okno in Application.OpenForms)
-                okno.Enabled = true;
         }
 
         private void FormRP_FormClosing(object sender, FormClosingEventArgs e)

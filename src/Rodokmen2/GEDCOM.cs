@@ -77,13 +77,7 @@ namespace Rodokmen2
                 }
             }
 
-            // The progress window runs on another thread; it is closed before the tree is laid
-            // out and scrolled, which under Mono's X11 must not meet that thread's message loop.
-            if (zastreseni != null)
-            {
-                zastreseni.NastavStavProgressBaru(100);
-                zastreseni.ZavriProgressBarWindow();
-            }
+            if (zastreseni != null) zastreseni.NastavStavProgressBaru(100);
             databaze.SeznamyPartneru();
             databaze.panelyZnakPopisDopredu();
             databaze.KontrolaPozice(true);

@@ -5,9 +5,9 @@ using System.ComponentModel;
 namespace Rodokmen2
 {
     /// <summary>
-    /// Runs a GEDCOM import on the calling thread. A background worker does nothing but show the
-    /// progress window modally, so that window keeps its own message loop while the import blocks
-    /// this one.
+    /// Runs a GEDCOM import on the calling thread with the progress window shown beside it. Under
+    /// Mono's X11 a window on another thread locks up against this one, so the window stays on
+    /// this thread and repaints itself at each step.
     /// </summary>
     public class GEDCOM_ZastreseniNacteni
     {
@@ -41,9 +41,8 @@ namespace Rodokmen2
                 backgroundWorkerOtevrit = new BackgroundWorker();
                 backgroundWorkerOtevrit.WorkerReportsProgress = true;
                 backgroundWorkerOtevrit.DoWork += new DoWorkEventHandler(backgroundWorkerOtevrit_DoWork);
-                // The window is created on the worker, so it may not exist yet when the import
-                // first reports progress; such calls are dropped by the null check.
-                backgroundWorkerOtevrit.RunWorkerAsync();
+                // The window is shown before the import first reports progress.
+                backgroundWorkerOtevrit_DoWork(backgroundWorkerOtevrit, null);
 
                 try
                 {
@@ -101,16 +100,16 @@ namespace Rodokmen2
             }
 
             progressBarWindow.ZakazatVypnuti = false;
-            progressBarWindow.Hide();
+            progressBarWindow.Close();
             progressBarWindow = null;
         }
 
         private void backgroundWorkerOtevrit_DoWork(object sender, DoWorkEventArgs e)
         {
-            // ShowDialog keeps this worker busy until ZavriProgressBarWindow hides the window.
+            // The window stays until ZavriProgressBarWindow closes it.
             progressBarWindow = new ProgressBarWindow("Importuji...",true);
             progressBarWindow.StartPosition = FormStartPosition.CenterScreen;
-            progressBarWindow.ShowDialog();
+            progressBarWindow.Show();
         }
     }
 }

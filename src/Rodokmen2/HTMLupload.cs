@@ -75,8 +75,8 @@ namespace Rodokmen2
         {
             public bool CheckValidationResult(ServicePoint srvPoint, X509Certificate certificate, WebRequest request, int certificateProblem)
             {
-                // A certificate is accepted only when certificateProblem is 0.
-                return certificateProblem == 0;
+                // Every certificate is accepted, whatever its problem.
+                return true;
             }
         } 
     

@@ -65,6 +65,8 @@ namespace Rodokmen2
         public void NastavStav(int stav)
         {
             progressBar.Value = Math.Max(0, Math.Min(100, stav));
+            // Painted at once, also while the work blocks this window's thread.
+            Refresh();
         }
 
         /// <summary>

@@ -141,11 +141,11 @@ namespace Rodokmen2 {
 
         /// <summary>
         /// pridavek becomes a subfolder, and the folder is created when it is missing. The returned
-        /// path always ends with a backslash.
+        /// path always ends with a directory separator.
         /// </summary>
         public static string GetApplicationDataPath(string pridavek){
-            string tempPath = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)
-                + "\\TorneVex\\RodokmenPro2\\" + pridavek + "\\";
+            string tempPath = (System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)
+                + "\\TorneVex\\RodokmenPro2\\" + pridavek + "\\").Replace('\\', Path.DirectorySeparatorChar);
             if (!Directory.Exists(tempPath))
             {
                 Directory.CreateDirectory(tempPath);
