@@ -21,6 +21,9 @@ namespace Rodokmen2
         private System.Windows.Forms.RadioButton radioButtonNormalne;
         private System.Windows.Forms.RadioButton radioButtonSchema;
         public System.Windows.Forms.ComboBox comboBoxSchema;
+        private System.Windows.Forms.Button buttonNoveSchema;
+        private System.Windows.Forms.Button buttonUpravitSchema;
+        private System.Windows.Forms.Button buttonOdstranitSchema;
         private System.Windows.Forms.Label labelKvalita;
         public System.Windows.Forms.NumericUpDown numericUpDownKvalita;
         private System.Windows.Forms.Label labelOkraj;
@@ -44,7 +47,55 @@ namespace Rodokmen2
             groupBoxHTML.Enabled = typExportu == TypExportu.HTML;
             comboBoxVelikostHTML.SelectedIndex = 0;
             comboBoxBarva.SelectedIndex = 0;
-            radioButtonSchema.Enabled = comboBoxSchema.Enabled = false;
+            NactiSchemata(0);
+        }
+
+        /// <summary>
+        /// Lists the schemes and selects the one at index.
+        /// </summary>
+        void NactiSchemata(int index)
+        {
+            comboBoxSchema.Items.Clear();
+            foreach (NastaveniGrafickehoVystupu schema in NastaveniGrafickehoVystupu.NactiSchemata())
+                comboBoxSchema.Items.Add(schema);
+            comboBoxSchema.SelectedIndex = Math.Max(0, Math.Min(index, comboBoxSchema.Items.Count - 1));
+        }
+
+        NastaveniGrafickehoVystupu Vybrane { get { return (NastaveniGrafickehoVystupu)comboBoxSchema.SelectedItem; } }
+
+        private void comboBoxSchema_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The system scheme can be used and looked at, not changed.
+            buttonOdstranitSchema.Enabled = !Vybrane.systemovy;
+            buttonUpravitSchema.Text = Vybrane.systemovy ? "Zobrazit..." : "Upravit...";
+        }
+
+        private void buttonNoveSchema_Click(object sender, EventArgs e)
+        {
+            NastaveniGrafickehoVystupu schema = NastaveniGrafickehoVystupu.Nove();
+            if (schema.ShowDialog(this) == DialogResult.OK)
+            {
+                NactiSchemata(0);
+                foreach (NastaveniGrafickehoVystupu s in comboBoxSchema.Items)
+                    if (s.ToString() == schema.ToString()) comboBoxSchema.SelectedItem = s;
+                radioButtonSchema.Checked = true;
+            }
+        }
+
+        private void buttonUpravitSchema_Click(object sender, EventArgs e)
+        {
+            int index = comboBoxSchema.SelectedIndex;
+            Vybrane.ShowDialog(this);
+            // Read again, so that what was cancelled is not kept.
+            NactiSchemata(index);
+        }
+
+        private void buttonOdstranitSchema_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show(this, "Opravdu chcete odstranit schéma " + Vybrane + "?", "Odstranění schématu",
+                MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK) return;
+            Vybrane.Odstran();
+            NactiSchemata(0);
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
@@ -64,6 +115,9 @@ namespace Rodokmen2
             this.radioButtonNormalne = new System.Windows.Forms.RadioButton();
             this.radioButtonSchema = new System.Windows.Forms.RadioButton();
             this.comboBoxSchema = new System.Windows.Forms.ComboBox();
+            this.buttonNoveSchema = new System.Windows.Forms.Button();
+            this.buttonUpravitSchema = new System.Windows.Forms.Button();
+            this.buttonOdstranitSchema = new System.Windows.Forms.Button();
             this.labelKvalita = new System.Windows.Forms.Label();
             this.numericUpDownKvalita = new System.Windows.Forms.NumericUpDown();
             this.labelOkraj = new System.Windows.Forms.Label();
@@ -108,17 +162,48 @@ namespace Rodokmen2
             this.comboBoxSchema.Name = "comboBoxSchema";
             this.comboBoxSchema.Size = new System.Drawing.Size(300, 21);
             this.comboBoxSchema.TabIndex = 2;
+            this.comboBoxSchema.SelectedIndexChanged += new System.EventHandler(this.comboBoxSchema_SelectedIndexChanged);
+            // 
+            // buttonNoveSchema
+            // 
+            this.buttonNoveSchema.Location = new System.Drawing.Point(30, 84);
+            this.buttonNoveSchema.Name = "buttonNoveSchema";
+            this.buttonNoveSchema.Size = new System.Drawing.Size(96, 23);
+            this.buttonNoveSchema.TabIndex = 3;
+            this.buttonNoveSchema.Text = "Nové...";
+            this.buttonNoveSchema.UseVisualStyleBackColor = true;
+            this.buttonNoveSchema.Click += new System.EventHandler(this.buttonNoveSchema_Click);
+            // 
+            // buttonUpravitSchema
+            // 
+            this.buttonUpravitSchema.Location = new System.Drawing.Point(132, 84);
+            this.buttonUpravitSchema.Name = "buttonUpravitSchema";
+            this.buttonUpravitSchema.Size = new System.Drawing.Size(96, 23);
+            this.buttonUpravitSchema.TabIndex = 4;
+            this.buttonUpravitSchema.Text = "Upravit...";
+            this.buttonUpravitSchema.UseVisualStyleBackColor = true;
+            this.buttonUpravitSchema.Click += new System.EventHandler(this.buttonUpravitSchema_Click);
+            // 
+            // buttonOdstranitSchema
+            // 
+            this.buttonOdstranitSchema.Location = new System.Drawing.Point(234, 84);
+            this.buttonOdstranitSchema.Name = "buttonOdstranitSchema";
+            this.buttonOdstranitSchema.Size = new System.Drawing.Size(96, 23);
+            this.buttonOdstranitSchema.TabIndex = 5;
+            this.buttonOdstranitSchema.Text = "Odstranit";
+            this.buttonOdstranitSchema.UseVisualStyleBackColor = true;
+            this.buttonOdstranitSchema.Click += new System.EventHandler(this.buttonOdstranitSchema_Click);
             // 
             // labelKvalita
             // 
             this.labelKvalita.AutoSize = true;
-            this.labelKvalita.Location = new System.Drawing.Point(12, 94);
+            this.labelKvalita.Location = new System.Drawing.Point(12, 124);
             this.labelKvalita.Name = "labelKvalita";
             this.labelKvalita.Text = "Kvalita (zvětšení)";
             // 
             // numericUpDownKvalita
             // 
-            this.numericUpDownKvalita.Location = new System.Drawing.Point(150, 92);
+            this.numericUpDownKvalita.Location = new System.Drawing.Point(150, 122);
             this.numericUpDownKvalita.Name = "numericUpDownKvalita";
             this.numericUpDownKvalita.Size = new System.Drawing.Size(60, 20);
             this.numericUpDownKvalita.TabIndex = 3;
@@ -126,13 +211,13 @@ namespace Rodokmen2
             // labelOkraj
             // 
             this.labelOkraj.AutoSize = true;
-            this.labelOkraj.Location = new System.Drawing.Point(12, 120);
+            this.labelOkraj.Location = new System.Drawing.Point(12, 150);
             this.labelOkraj.Name = "labelOkraj";
             this.labelOkraj.Text = "Okraj (body)";
             // 
             // numericUpDownOkraj
             // 
-            this.numericUpDownOkraj.Location = new System.Drawing.Point(150, 118);
+            this.numericUpDownOkraj.Location = new System.Drawing.Point(150, 148);
             this.numericUpDownOkraj.Maximum = new decimal(new int[] { 500, 0, 0, 0 });
             this.numericUpDownOkraj.Name = "numericUpDownOkraj";
             this.numericUpDownOkraj.Size = new System.Drawing.Size(60, 20);
@@ -142,7 +227,7 @@ namespace Rodokmen2
             // checkBoxNadpis
             // 
             this.checkBoxNadpis.AutoSize = true;
-            this.checkBoxNadpis.Location = new System.Drawing.Point(12, 146);
+            this.checkBoxNadpis.Location = new System.Drawing.Point(12, 176);
             this.checkBoxNadpis.Name = "checkBoxNadpis";
             this.checkBoxNadpis.TabIndex = 5;
             this.checkBoxNadpis.Text = "Doplnit nadpis (název rodokmenu)";
@@ -154,7 +239,7 @@ namespace Rodokmen2
             this.groupBoxHTML.Controls.Add(this.comboBoxVelikostHTML);
             this.groupBoxHTML.Controls.Add(this.labelBarva);
             this.groupBoxHTML.Controls.Add(this.comboBoxBarva);
-            this.groupBoxHTML.Location = new System.Drawing.Point(12, 172);
+            this.groupBoxHTML.Location = new System.Drawing.Point(12, 202);
             this.groupBoxHTML.Name = "groupBoxHTML";
             this.groupBoxHTML.Size = new System.Drawing.Size(318, 78);
             this.groupBoxHTML.TabIndex = 6;
@@ -204,7 +289,7 @@ namespace Rodokmen2
             // 
             // buttonOK
             // 
-            this.buttonOK.Location = new System.Drawing.Point(156, 262);
+            this.buttonOK.Location = new System.Drawing.Point(156, 292);
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size(79, 23);
             this.buttonOK.TabIndex = 7;
@@ -215,7 +300,7 @@ namespace Rodokmen2
             // buttonStorno
             // 
             this.buttonStorno.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.buttonStorno.Location = new System.Drawing.Point(251, 262);
+            this.buttonStorno.Location = new System.Drawing.Point(251, 292);
             this.buttonStorno.Name = "buttonStorno";
             this.buttonStorno.Size = new System.Drawing.Size(79, 23);
             this.buttonStorno.TabIndex = 8;
@@ -226,7 +311,7 @@ namespace Rodokmen2
             // 
             this.AcceptButton = this.buttonOK;
             this.CancelButton = this.buttonStorno;
-            this.ClientSize = new System.Drawing.Size(342, 297);
+            this.ClientSize = new System.Drawing.Size(342, 327);
             this.Controls.Add(this.buttonStorno);
             this.Controls.Add(this.buttonOK);
             this.Controls.Add(this.groupBoxHTML);
@@ -235,6 +320,9 @@ namespace Rodokmen2
             this.Controls.Add(this.labelOkraj);
             this.Controls.Add(this.numericUpDownKvalita);
             this.Controls.Add(this.labelKvalita);
+            this.Controls.Add(this.buttonOdstranitSchema);
+            this.Controls.Add(this.buttonUpravitSchema);
+            this.Controls.Add(this.buttonNoveSchema);
             this.Controls.Add(this.comboBoxSchema);
             this.Controls.Add(this.radioButtonSchema);
             this.Controls.Add(this.radioButtonNormalne);
