@@ -709,20 +709,9 @@ namespace Rodokmen2
             if (partnera && clovek.pohlavi == Pohlavi.žena) pohlavi = Pohlavi.muž;
             int cislo = databaze.NovyClovek(pohlavi, clovek.x + (partnera ? 4 * Clovek.velikostZnaku : 0), clovek.y + (partnera ? 0 : 5 * Clovek.velikostZnaku),
                 partnera ? -1 : clovek.cislo, partnera ? clovek.cislo : -1, panel, nastaveni, false);
-            Clovek novy = databaze[cislo];
-            for (int i = 0; i < 300 && novy.JsemVeVzdKonfliktu(); i++)
-                novy.x += 2 * Clovek.velikostZnaku;
             if (Registry.DoplnovatPrijmeni)
-                novy.hodnotyStr[4] = clovek.hodnotyStr[4];
-            Krok krok = new Krok(partnera ? "Přidání partnera" : "Přidání potomka");
-            krok.dilciKroky.Add(new Krok.DilciKrok(novy, databaze.OdstranKrok, databaze.VlozKrokBezPosunuVztahu));
-            databaze.PridejAkci(krok);
-            databaze.OdznacitKrome(cislo);
-            databaze.KontrolaPozice(true);
-            databaze.PrekresliVsechnyOsoby();
-            ZmenaOznaceni();
-            if (Registry.poVlozeniRychlaZmena)
-                RychlaZmena();
+                databaze[cislo].hodnotyStr[4] = clovek.hodnotyStr[4];
+            DokonciVlozeni(databaze[cislo], partnera ? "Přidání partnera" : "Přidání potomka");
         }
 
         /// <summary>
@@ -797,16 +786,23 @@ namespace Rodokmen2
             Point roh = LevyHorniRohPlochy();
             int mriz = Math.Max(1, nastaveni.mriz);
             int cislo = databaze.NovyClovek(pohlavi, (roh.X + 100) / mriz * mriz, (roh.Y + 100) / mriz * mriz, -1, -1, panel, nastaveni, false);
-            Clovek clovek = databaze[cislo];
+            DokonciVlozeni(databaze[cislo], "Vložení osoby");
+        }
+
+        /// <summary>
+        /// A person just inserted: moved clear of the others, one undo step, selected, drawn with
+        /// its family, and the quick-change panel where the settings want it.
+        /// </summary>
+        void DokonciVlozeni(Clovek clovek, string nazevKroku)
+        {
             for (int i = 0; i < 300 && clovek.JsemVeVzdKonfliktu(); i++)
                 clovek.x += 2 * Clovek.velikostZnaku;
-            Krok krok = new Krok("Vložení osoby");
+            Krok krok = new Krok(nazevKroku);
             krok.dilciKroky.Add(new Krok.DilciKrok(clovek, databaze.OdstranKrok, databaze.VlozKrokBezPosunuVztahu));
             databaze.PridejAkci(krok);
-            databaze.OdznacitKrome(cislo);
+            databaze.OdznacitKrome(clovek.cislo);
             databaze.KontrolaPozice(true);
-            databaze.PridatKPrekresleni(cislo);
-            databaze.Prekresli(true);
+            databaze.PrekresliVsechnyOsoby();
             ZmenaOznaceni();
             if (Registry.poVlozeniRychlaZmena)
                 RychlaZmena();

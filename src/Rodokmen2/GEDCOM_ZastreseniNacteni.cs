@@ -12,7 +12,6 @@ namespace Rodokmen2
     public class GEDCOM_ZastreseniNacteni
     {
         FormRP formRP;
-        BackgroundWorker backgroundWorkerOtevrit;
         ProgressBarWindow progressBarWindow;
 
         public GEDCOM_ZastreseniNacteni(FormRP formRP)
@@ -38,11 +37,8 @@ namespace Rodokmen2
                 // encodingInfos, e.g. index 3 uses encodingInfos[2].
                 GEDCOM gedcom = new GEDCOM(gedcomSaveFileDialog.textBoxSoubor.Text, formRPcil, gedcomSaveFileDialog.ComBoxKodovani.SelectedIndex == 0 ? null : gedcomSaveFileDialog.encodingInfos[gedcomSaveFileDialog.ComBoxKodovani.SelectedIndex - 1].GetEncoding(), this);
 
-                backgroundWorkerOtevrit = new BackgroundWorker();
-                backgroundWorkerOtevrit.WorkerReportsProgress = true;
-                backgroundWorkerOtevrit.DoWork += new DoWorkEventHandler(backgroundWorkerOtevrit_DoWork);
                 // The window is shown before the import first reports progress.
-                backgroundWorkerOtevrit_DoWork(backgroundWorkerOtevrit, null);
+                backgroundWorkerOtevrit_DoWork(this, null);
 
                 try
                 {
