@@ -802,7 +802,7 @@ namespace Rodokmen2
             databaze.PridejAkci(krok);
             databaze.OdznacitKrome(clovek.cislo);
             databaze.KontrolaPozice(true);
-            databaze.PrekresliVsechnyOsoby();
+            PrekresliOsobu(clovek);
             ZmenaOznaceni();
             if (Registry.poVlozeniRychlaZmena)
                 RychlaZmena();
