@@ -69,9 +69,6 @@ namespace GeneaGedcom
 				to = new DateCalendar(text.Substring(iTo + 4).Trim());
 		}
 
-		public DateCalendar From { get { return from; } }
-		public DateCalendar To { get { return to; } }
-
 		public override string DateString
 		{
 			get { return ((from != null ? "FROM " + from.DateString : "") + (to != null ? " TO " + to.DateString : "")).Trim(); }

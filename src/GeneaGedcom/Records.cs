@@ -131,7 +131,7 @@ namespace GeneaGedcom
 	/// </summary>
 	public class PersonalName : GedcomLine
 	{
-		private string name, prefix, given, surname, suffix;
+		private string name, prefix, given, surname;
 
 		public PersonalName() { Tag = "NAME"; }
 
@@ -162,13 +162,6 @@ namespace GeneaGedcom
 			get { return surname ?? (name != null && name.Split('/').Length > 1 ? name.Split('/')[1].Trim() : null); }
 			set { surname = value; }
 		}
-
-		[Tag("NSFX")]
-		public string Suffix
-		{
-			get { return suffix; }
-			set { suffix = value; }
-		}
 	}
 
 	/// <summary>
@@ -185,8 +178,6 @@ namespace GeneaGedcom
 		private ContinueableText address;
 		private List<string> phones = new List<string>();
 		private List<string> emails = new List<string>();
-		private List<SpouseToFamilyLink> spouseToFamilyLinks = new List<SpouseToFamilyLink>();
-		private List<string> childToFamilyLinks = new List<string>();
 
 		public IndividualRecord(string XRef) : base(XRef) { Tag = "INDI"; }
 
@@ -271,22 +262,6 @@ namespace GeneaGedcom
 		{
 			get { return emails; }
 			set { emails = value; }
-		}
-
-		[Tag("FAMS", typeof(SpouseToFamilyLink))]
-		[Quantity(QuantityAttribute.PredefinedQuantities.Unbounded)]
-		public List<SpouseToFamilyLink> SpouseToFamilyLinks
-		{
-			get { return spouseToFamilyLinks; }
-			set { spouseToFamilyLinks = value; }
-		}
-
-		[Tag("FAMC", typeof(string))]
-		[Quantity(QuantityAttribute.PredefinedQuantities.Unbounded)]
-		public List<string> ChildToFamilyLinks
-		{
-			get { return childToFamilyLinks; }
-			set { childToFamilyLinks = value; }
 		}
 	}
 }

@@ -150,12 +150,6 @@ namespace GeneaGedcom
 			set { date = DateValue.CreateDateValue(value); }
 		}
 
-		public DateValue Date
-		{
-			get { return date; }
-			set { date = value; }
-		}
-
 		[Tag("PLAC", typeof(PlaceGenoPro))]
 		[Quantity(QuantityAttribute.PredefinedQuantities.OneOptional)]
 		public PlaceGenoPro Place
@@ -184,19 +178,10 @@ namespace GeneaGedcom
 	}
 
 	/// <summary>
-	/// Date, temple and place of an LDS ordinance.
+	/// Date and place of an LDS ordinance.
 	/// </summary>
 	public class LdsIndividualOrdiance : EventDetail
 	{
-		private string temple;
-
-		[Tag("TEMP")]
-		[Quantity(QuantityAttribute.PredefinedQuantities.OneOptional)]
-		public string Temple
-		{
-			get { return temple; }
-			set { temple = value; }
-		}
 	}
 
 	public enum LdsBaptismDateStatus

@@ -261,7 +261,7 @@ namespace Rodokmen2
             backWorker.ProgressChanged += new ProgressChangedEventHandler(backWorker_ProgressChanged);
 
             backWorker.RunWorkerAsync(vys);
-            // ShowDialog blocks until RunWorkerCompleted hides the window, so vysledekHTMLExportu
+            // ShowDialog blocks until RunWorkerCompleted closes the window, so vysledekHTMLExportu
             // is final when read below.
             progressBarWindow.ShowDialog(formRP);
 

@@ -85,15 +85,6 @@ namespace Rodokmen2 {
             this.zobrazeníToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.přiblížitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.oddálitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripButton13 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton14 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton15 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton16 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripButton22 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton23 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripSeparator11 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripButton24 = new System.Windows.Forms.ToolStripButton();
             this.partneraToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.potomkaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.partneraToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -377,21 +368,12 @@ namespace Rodokmen2 {
             // toolStrip1
             // 
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripButton13,
-            this.toolStripButton14,
-            this.toolStripButton15,
-            this.toolStripButton16,
-            this.toolStripSeparator10,
-            this.toolStripButton22,
-            this.toolStripButton23,
-            this.toolStripSeparator11,
             this.toolStripButton20,
             this.toolStripButton21,
             this.toolStripSeparator6,
             this.toolStripButton17,
             this.toolStripButton18,
             this.toolStripButton19,
-            this.toolStripButton24,
             this.toolStripSeparator7,
             this.toolStripButton4,
             this.toolStripButton5,
@@ -637,63 +619,6 @@ namespace Rodokmen2 {
             this.oddálitToolStripMenuItem.Text = "&Oddálit";
             this.oddálitToolStripMenuItem.Click += new System.EventHandler(this.oddálit_Click);
             // 
-            // toolStripButton13
-            // 
-            this.toolStripButton13.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton13.Name = "toolStripButton13";
-            this.toolStripButton13.Text = "Muž";
-            this.toolStripButton13.Click += new System.EventHandler(this.muž_Click);
-            // 
-            // toolStripButton14
-            // 
-            this.toolStripButton14.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton14.Name = "toolStripButton14";
-            this.toolStripButton14.Text = "Žena";
-            this.toolStripButton14.Click += new System.EventHandler(this.žena_Click);
-            // 
-            // toolStripButton15
-            // 
-            this.toolStripButton15.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton15.Name = "toolStripButton15";
-            this.toolStripButton15.Text = "Neznámé";
-            this.toolStripButton15.Click += new System.EventHandler(this.neznámé_Click);
-            // 
-            // toolStripButton16
-            // 
-            this.toolStripButton16.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton16.Name = "toolStripButton16";
-            this.toolStripButton16.Text = "Zvíře";
-            this.toolStripButton16.Click += new System.EventHandler(this.zvíře_Click);
-            // 
-            // toolStripSeparator10
-            // 
-            this.toolStripSeparator10.Name = "toolStripSeparator10";
-            // 
-            // toolStripButton22
-            // 
-            this.toolStripButton22.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton22.Name = "toolStripButton22";
-            this.toolStripButton22.Text = "Přiblížit";
-            this.toolStripButton22.Click += new System.EventHandler(this.přiblížit_Click);
-            // 
-            // toolStripButton23
-            // 
-            this.toolStripButton23.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton23.Name = "toolStripButton23";
-            this.toolStripButton23.Text = "Oddálit";
-            this.toolStripButton23.Click += new System.EventHandler(this.oddálit_Click);
-            // 
-            // toolStripSeparator11
-            // 
-            this.toolStripSeparator11.Name = "toolStripSeparator11";
-            // 
-            // toolStripButton24
-            // 
-            this.toolStripButton24.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton24.Name = "toolStripButton24";
-            this.toolStripButton24.Text = "Odstranit";
-            this.toolStripButton24.Click += new System.EventHandler(this.odstranit_Click);
-            // 
             // partneraToolStripMenuItem
             // 
             this.partneraToolStripMenuItem.Name = "partneraToolStripMenuItem";
@@ -929,15 +854,6 @@ namespace Rodokmen2 {
         public System.Windows.Forms.ToolStripMenuItem zobrazeníToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem přiblížitToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem oddálitToolStripMenuItem;
-        public System.Windows.Forms.ToolStripButton toolStripButton13;
-        public System.Windows.Forms.ToolStripButton toolStripButton14;
-        public System.Windows.Forms.ToolStripButton toolStripButton15;
-        public System.Windows.Forms.ToolStripButton toolStripButton16;
-        public System.Windows.Forms.ToolStripSeparator toolStripSeparator10;
-        public System.Windows.Forms.ToolStripButton toolStripButton22;
-        public System.Windows.Forms.ToolStripButton toolStripButton23;
-        public System.Windows.Forms.ToolStripSeparator toolStripSeparator11;
-        public System.Windows.Forms.ToolStripButton toolStripButton24;
         public System.Windows.Forms.ToolStripMenuItem partneraToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem potomkaToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem partneraToolStripMenuItem1;

@@ -469,16 +469,7 @@ namespace Rodokmen2
             if (!databaze.presun) return;
             databaze.presun = false;
             databaze.PridejAkci(krokPresunu);
-            for (int a = 0; a < databaze.pocetLidi; a++)
-            {
-                Clovek c = databaze[a];
-                if (!c.Oznaceno) continue;
-                databaze.PridatKPrekresleni(a);
-                databaze.PridatKPrekresleni(c.predek);
-                for (int i = 0; i < c.pocetPartneru; i++) databaze.PridatKPrekresleni(c.partneri[i]);
-                foreach (int potomek in c.potomci) databaze.PridatKPrekresleni(potomek);
-            }
-            databaze.Prekresli(true);
+            PrekresliOsobu(Enumerable.Range(0, databaze.pocetLidi).Select(a => databaze[a]).Where(c => c.Oznaceno).ToArray());
             databaze.KontrolaPozice(true);
         }
 
@@ -510,14 +501,17 @@ namespace Rodokmen2
         #region Údaje osoby
 
         /// <summary>
-        /// Draws the person again with the lines of its family.
+        /// Draws the people again with the lines of their families.
         /// </summary>
-        public void PrekresliOsobu(Clovek clovek)
+        public void PrekresliOsobu(params Clovek[] lide)
         {
-            databaze.PridatKPrekresleni(clovek.cislo);
-            databaze.PridatKPrekresleni(clovek.predek);
-            for (int i = 0; i < clovek.pocetPartneru; i++) databaze.PridatKPrekresleni(clovek.partneri[i]);
-            foreach (int potomek in clovek.potomci) databaze.PridatKPrekresleni(potomek);
+            foreach (Clovek clovek in lide)
+            {
+                databaze.PridatKPrekresleni(clovek.cislo);
+                databaze.PridatKPrekresleni(clovek.predek);
+                for (int i = 0; i < clovek.pocetPartneru; i++) databaze.PridatKPrekresleni(clovek.partneri[i]);
+                foreach (int potomek in clovek.potomci) databaze.PridatKPrekresleni(potomek);
+            }
             databaze.Prekresli(true);
             vlast.Prepis();
         }
@@ -774,7 +768,6 @@ namespace Rodokmen2
         public void ZmenaOznaceni()
         {
             databaze.NastavDostupnostTlacitekVlozitAtdCloveci();
-            toolStripButton24.Enabled = odstranitToolStripMenuItem.Enabled;
             vlast.Prepis();
         }
 

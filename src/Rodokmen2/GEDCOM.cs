@@ -49,7 +49,7 @@ namespace Rodokmen2
                 int cislo = databaze.NovyClovek(pohlavi, misto.X, misto.Y, -1, -1, cil.panel, cil.nastaveni, true);
                 if (osoba.XRef != null) cisla[osoba.XRef] = cislo;
                 Vypln(databaze[cislo].hodnotyStr, osoba);
-                if (zastreseni != null) zastreseni.NastavStavProgressBaru((i + 1) * 100 / (osoby.Count + 1));
+                zastreseni.NastavStavProgressBaru((i + 1) * 100 / (osoby.Count + 1));
             }
 
             foreach (FamilyRecord rodina in rodiny)
@@ -77,7 +77,7 @@ namespace Rodokmen2
                 }
             }
 
-            if (zastreseni != null) zastreseni.NastavStavProgressBaru(100);
+            zastreseni.NastavStavProgressBaru(100);
             databaze.SeznamyPartneru();
             databaze.panelyZnakPopisDopredu();
             databaze.KontrolaPozice(true);

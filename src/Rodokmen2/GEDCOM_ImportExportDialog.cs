@@ -19,13 +19,10 @@ namespace Rodokmen2
         private System.Windows.Forms.Label labelKodovani;
         private System.Windows.Forms.Button buttonOK;
         private System.Windows.Forms.Button buttonStorno;
-        bool export;
 
         public GEDCOM_ImportExportDialog(bool export)
         {
             InitializeComponent();
-            this.export = export;
-            Text = export ? "Export do GEDCOM" : "Import GEDCOM";
             ComBoxKodovani.Items.Add("automaticky");
             foreach (EncodingInfo info in encodingInfos)
                 ComBoxKodovani.Items.Add(info.DisplayName + " (" + info.Name + ")");
@@ -34,7 +31,7 @@ namespace Rodokmen2
 
         private void buttonProchazet_Click(object sender, EventArgs e)
         {
-            FileDialog dialog = export ? (FileDialog)new SaveFileDialog() : new OpenFileDialog();
+            OpenFileDialog dialog = new OpenFileDialog();
             dialog.Filter = "GEDCOM (*.ged)|*.ged|Všechny soubory (*.*)|*.*";
             if (dialog.ShowDialog(this) == DialogResult.OK)
                 textBoxSoubor.Text = dialog.FileName;
@@ -42,7 +39,7 @@ namespace Rodokmen2
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            if (!export && !File.Exists(textBoxSoubor.Text))
+            if (!File.Exists(textBoxSoubor.Text))
             {
                 MessageBox.Show(this, "Soubor " + textBoxSoubor.Text + " neexistuje.", "Import GEDCOM", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -138,6 +135,7 @@ namespace Rodokmen2
             this.Name = "GEDCOM_ImportExportDialog";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Import GEDCOM";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

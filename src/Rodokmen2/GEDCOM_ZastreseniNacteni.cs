@@ -66,35 +66,17 @@ namespace Rodokmen2
             }
         }
 
-        delegate void NastavStavProgressBaruCallBack(int stav);
         public void NastavStavProgressBaru(int stav)
         {
             if (progressBarWindow == null)
                 return;
-            // The window belongs to the worker thread, so calls from other threads are marshalled
-            // to it.
-            if (progressBarWindow.InvokeRequired)
-            {
-                NastavStavProgressBaruCallBack d = new NastavStavProgressBaruCallBack(NastavStavProgressBaru);
-                progressBarWindow.Invoke(d, new object[] { stav });
-                return;
-            }
-
             progressBarWindow.NastavStav(stav);
         }
 
-        delegate void ZavriProgressBarWindowCallBack();
         public void ZavriProgressBarWindow()
         {
             if (progressBarWindow == null)
                 return;
-            if (progressBarWindow.InvokeRequired)
-            {
-                ZavriProgressBarWindowCallBack d = new ZavriProgressBarWindowCallBack(ZavriProgressBarWindow);
-                progressBarWindow.Invoke(d);
-                return;
-            }
-
             progressBarWindow.ZakazatVypnuti = false;
             progressBarWindow.Close();
             progressBarWindow = null;

@@ -50,26 +50,37 @@ namespace Rodokmen2.Tests
             casovac.Interval = 100;
             casovac.Tick += delegate
             {
-                ExportProtacovanyNastavHlavni dialog = Application.OpenForms.OfType<ExportProtacovanyNastavHlavni>().FirstOrDefault();
-                if (dialog == null) return;
-                casovac.Stop();
-                dialog.comboBoxBarva.SelectedIndex = 3;
-                dialog.AcceptButton.PerformClick();
+                Form vrchni = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                if (vrchni is ExportProtacovanyNastavHlavni)
+                {
+                    ((ExportProtacovanyNastavHlavni)vrchni).comboBoxBarva.SelectedIndex = 3;
+                    vrchni.AcceptButton.PerformClick();
+                }
+                // Mono's save dialog: the file name box, then Save.
+                else if (vrchni != null && vrchni.Text == "Save As")
+                {
+                    vrchni.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = Path.Combine(slozka, "novakovi.html");
+                    vrchni.AcceptButton.PerformClick();
+                }
+                else if (vrchni != null && vrchni.Text == "Export") { casovac.Stop(); vrchni.Close(); }
             };
             casovac.Start();
             try
             {
-                Assert.True(new Export(okno).UlozHTML(Export.TypExportu.HTMLupload, slozka, "novakovi"));
+                okno.exportDoHTMLToolStripMenuItem.PerformClick();
+                casovac.Stop();
 
-                string stranka = File.ReadAllText(Path.Combine(slozka, "index.php"));
+                string stranka = File.ReadAllText(Path.Combine(slozka, "novakovi.html"));
                 Assert.Equal(3, Regex.Matches(stranka, "<area ").Count);
+                Assert.Contains("href=\"novakovi_soubory/2.html\"", stranka);
                 Assert.Contains("<title>Rod &lt;Nováků&gt;</title>", stranka);
                 Assert.Contains("#008ce8", stranka);
-                Assert.Contains("$rodokmen = \"novakovi\";", stranka);
                 Assert.DoesNotContain("---", stranka);
-                Assert.Contains("Jan &amp; syn", File.ReadAllText(Path.Combine(slozka, "0.html")));
+                Assert.DoesNotContain("<?php", stranka);
+                string soubory = Path.Combine(slozka, "novakovi_soubory");
+                Assert.Contains("Jan &amp; syn", File.ReadAllText(Path.Combine(soubory, "0.html")));
                 foreach (string soubor in new[] { "1.html", "2.html", "rodokmen.png", "vlastRodok.html", "header.bmp", "favicon.ico", "noscript.html" })
-                    Assert.True(File.Exists(Path.Combine(slozka, soubor)), soubor);
+                    Assert.True(File.Exists(Path.Combine(soubory, soubor)), soubor);
             }
             finally
             {

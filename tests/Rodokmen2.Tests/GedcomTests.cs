@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using GeneaGedcom;
 using Rodokmen2;
 using Xunit;
@@ -25,7 +26,6 @@ namespace Rodokmen2.Tests
         }
 
         [Theory]
-        [InlineData("UTF-8", 65001)]
         [InlineData("ANSI", 1250)]
         public void ReaderFillsRecordsInTheHeadersEncoding(string kodovani, int stranka)
         {
@@ -50,12 +50,32 @@ namespace Rodokmen2.Tests
             Assert.Equal("10 JUN 1898", rodina.Marriage.DateString);
         }
 
+        /// <summary>
+        /// Imports the file from the menu, the dialog answered as a user answers it.
+        /// </summary>
+        void Importuj(string text)
+        {
+            string cesta = Path.Combine(Path.GetTempPath(), "rodina-" + Guid.NewGuid().ToString("N") + ".ged");
+            File.WriteAllText(cesta, text);
+            Timer casovac = new Timer();
+            casovac.Interval = 100;
+            casovac.Tick += delegate
+            {
+                GEDCOM_ImportExportDialog dialog = Application.OpenForms.OfType<GEDCOM_ImportExportDialog>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                casovac.Stop();
+                dialog.textBoxSoubor.Text = cesta;
+                dialog.AcceptButton.PerformClick();
+            };
+            casovac.Start();
+            okno.importGEDCOMToolStripMenuItem.PerformClick();
+            File.Delete(cesta);
+        }
+
         [Fact]
         public void ImportMakesPeopleLinksAndMarriage()
         {
-            string cesta = Soubor("UTF-8", new UTF8Encoding(false));
-            new GEDCOM(cesta, okno, null, null).Nacti();
-            File.Delete(cesta);
+            Importuj(string.Format(rodina, "UTF-8"));
 
             Assert.Equal(3, Db.pocetLidi);
             Assert.Equal(Pohlavi.žena, Db[1].pohlavi);

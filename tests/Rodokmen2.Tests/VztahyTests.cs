@@ -51,12 +51,14 @@ namespace Rodokmen2.Tests
         {
             okno.mužToolStripMenuItem.PerformClick();
             Db[0].hodnotyStr[4] = "Novák";
+            bool doplnovatPrijmeni = Registry.DoplnovatPrijmeni;
             Registry.DoplnovatPrijmeni = true;
             okno.partneraToolStripMenuItem.PerformClick();
-            Assert.Equal(Pohlavi.žena, Db[1].pohlavi);
-            Assert.Equal(0, Db[1].partner);
             Vyber(0);
             okno.potomkaToolStripMenuItem.PerformClick();
+            Registry.DoplnovatPrijmeni = doplnovatPrijmeni;
+            Assert.Equal(Pohlavi.žena, Db[1].pohlavi);
+            Assert.Equal(0, Db[1].partner);
             Assert.Equal(0, Db[2].predek);
             Assert.Equal("Novák", Db[2].hodnotyStr[4]);
             Assert.True(Db[2].y > Db[0].y);

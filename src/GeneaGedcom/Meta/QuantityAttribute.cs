@@ -18,13 +18,5 @@ namespace GeneaGedcom.Meta
 		}
 
 		public PredefinedQuantities Quantity { get { return quantity; } }
-
-		/// <summary>
-		/// True when the property holds a list of values.
-		/// </summary>
-		public bool Multiple
-		{
-			get { return quantity == PredefinedQuantities.Unbounded || quantity == PredefinedQuantities.OneUnbounded; }
-		}
 	}
 }
