@@ -379,7 +379,8 @@ namespace Rodokmen2
             }
             bool cara = pocetPartneru > 1 || potomci.Length > 0;
             panely.panelRovn.Bounds = cara ? new Rectangle(xMin - t / 2, yCary, xMax - xMin + t, t) : Rectangle.Empty;
-            panely.panelRovn.BackColor = PrekryvajiciSePanelRovn ? Color.Red : Color.Black;
+            Vztah vztah = VztahSkupiny();
+            panely.panelRovn.BackColor = PrekryvajiciSePanelRovn ? Color.Red : vztah == null ? Color.Black : vztah.barva;
             for (int i = 0; i < pocetPartneru; i++)
             {
                 Clovek clen = databaze[partneri[i]];
@@ -397,6 +398,20 @@ namespace Rodokmen2
         }
 
         /// <summary>
+        /// The first partner relation of the group, whose colour the group's line takes.
+        /// </summary>
+        public Vztah VztahSkupiny()
+        {
+            Vztah vztah = null;
+            for (int i = 0; i < pocetPartneru && vztah == null; i++)
+            {
+                Clovek clen = databaze[partneri[i]];
+                if (clen.partner != -1) vztah = databaze.najdiVztah(clen.cislo, clen.partner, false);
+            }
+            return vztah;
+        }
+
+        /// <summary>
         /// The line from the symbol up to the parents' line.
         /// </summary>
         void UmistiHorni()
@@ -411,6 +426,7 @@ namespace Rodokmen2
             int horni = Math.Min(cara.Top, panely.panelZnak.Top);
             int dolni = Math.Max(cara.Bottom, panely.panelZnak.Top);
             panely.panelHorni.Bounds = new Rectangle(StredX - t / 2, horni, t, dolni - horni);
+            panely.panelHorni.BackColor = barvaKPredkum;
             Size velikost = VelikostTextu(TextKPredkum());
             int yPopisu = zarovnaniKPredkum == ZarovnaniSvisle.nahoru ? horni
                 : zarovnaniKPredkum == ZarovnaniSvisle.dolu ? dolni - velikost.Height : (horni + dolni - velikost.Height) / 2;

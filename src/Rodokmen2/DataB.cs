@@ -1492,11 +1492,11 @@ namespace Rodokmen2
 
                 for (int pocPar = 1; pocPar < staryClovek.pocetPartneru; pocPar++)
                 {
-                    this.PridatKPrekresleni(pocPar);
+                    this.PridatKPrekresleni(staryClovek.partneri[pocPar]);
                 }
                 for (int pocPar = 1; pocPar < novyClovek.pocetPartneru; pocPar++)
                 {
-                    this.PridatKPrekresleni(pocPar);
+                    this.PridatKPrekresleni(novyClovek.partneri[pocPar]);
                 }
 
                 // In bezObrazku mode the pictures are not part of the swap. The current pictures

@@ -219,12 +219,7 @@ namespace Rodokmen2
             if (rovn.Width > 0)
             {
                 int t = Math.Max(1, Mira(2 * cary.zoomRovn));
-                Vztah vztah = null;
-                for (int i = 0; i < clovek.pocetPartneru && vztah == null; i++)
-                {
-                    Clovek clen = formRP.databaze[clovek.partneri[i]];
-                    if (clen.partner != -1) vztah = formRP.databaze.najdiVztah(clen.cislo, clen.partner, false);
-                }
+                Vztah vztah = clovek.VztahSkupiny();
                 NastaveniGrafickehoVystupu.KresliCaru(g, cary.caryRovn, new Rectangle(rovn.X + posun.X, rovn.Y + posun.Y + rovn.Height / 2 - t / 2, rovn.Width, t),
                     false, cary.kreslitTranspRovn, cary.barvaRovn, cary.nahraditBarvuRovn && vztah != null, vztah == null ? Color.Black : vztah.barva);
             }

@@ -68,7 +68,7 @@ namespace Rodokmen2 {
             this.toolStripButton27 = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripButton8 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripSplitButton3 = new System.Windows.Forms.ToolStripSplitButton();
+            this.toolStripSplitButton3 = new System.Windows.Forms.ToolStripDropDownButton();
             this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripButton11 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();
@@ -837,7 +837,7 @@ namespace Rodokmen2 {
         public System.Windows.Forms.ToolStripButton toolStripButton27;
         public System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
         public System.Windows.Forms.ToolStripButton toolStripButton8;
-        public System.Windows.Forms.ToolStripSplitButton toolStripSplitButton3;
+        public System.Windows.Forms.ToolStripDropDownButton toolStripSplitButton3;
         public System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
         public System.Windows.Forms.ToolStripButton toolStripButton11;
         public System.Windows.Forms.ToolStripButton toolStripButton2;

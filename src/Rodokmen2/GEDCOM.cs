@@ -158,22 +158,50 @@ namespace Rodokmen2
                         if (generace.ContainsKey(dite) && generace[dite] < g + 1) { generace[dite] = g + 1; zmena++; }
                 }
             }
-            List<string> poradi = new List<string>();
-            foreach (FamilyRecord rodina in rodiny)
-                foreach (string xref in new string[] { rodina.HusbandXRef, rodina.WifeXRef }.Concat(rodina.ChildXRefs))
-                    if (xref != null && generace.ContainsKey(xref) && !poradi.Contains(xref)) poradi.Add(xref);
-            foreach (string xref in generace.Keys)
-                if (!poradi.Contains(xref)) poradi.Add(xref);
-            Dictionary<string, Point> mista = new Dictionary<string, Point>();
-            Dictionary<int, int> vRade = new Dictionary<int, int>();
-            foreach (string xref in poradi)
+            // Each person with its partners, and theirs, makes a group that stands side by side.
+            List<List<string>> skupiny = new List<List<string>>();
+            foreach (string xref in rodiny.SelectMany(r => new string[] { r.HusbandXRef, r.WifeXRef }.Concat(r.ChildXRefs)).Concat(generace.Keys.ToList()))
             {
-                int g = generace[xref];
-                int n = vRade.ContainsKey(g) ? vRade[g] : 0;
-                vRade[g] = n + 1;
-                mista[xref] = new Point(okraj + n * roztecX, okraj + g * roztecY);
+                if (xref == null || !generace.ContainsKey(xref) || skupiny.Any(s => s.Contains(xref))) continue;
+                List<string> skupina = new List<string> { xref };
+                for (int i = 0; i < skupina.Count; i++)
+                    foreach (FamilyRecord rodina in rodiny)
+                    {
+                        string partner = rodina.HusbandXRef == skupina[i] ? rodina.WifeXRef : rodina.WifeXRef == skupina[i] ? rodina.HusbandXRef : null;
+                        if (partner != null && generace.ContainsKey(partner) && !skupina.Contains(partner)) skupina.Add(partner);
+                    }
+                skupiny.Add(skupina);
+            }
+            // The parent the import links a child to: the husband, else the wife.
+            Dictionary<string, string> rodice = new Dictionary<string, string>();
+            foreach (FamilyRecord rodina in rodiny)
+                foreach (string dite in rodina.ChildXRefs)
+                    rodice[dite] = rodina.HusbandXRef != null && generace.ContainsKey(rodina.HusbandXRef) ? rodina.HusbandXRef : rodina.WifeXRef;
+            // Row by row, the groups are ordered by their parents' places and none stands left of them.
+            Dictionary<string, Point> mista = new Dictionary<string, Point>();
+            foreach (int g in generace.Values.Distinct().OrderBy(g => g).ToList())
+            {
+                int x = okraj;
+                foreach (List<string> skupina in skupiny.Where(s => generace[s[0]] == g).OrderBy(s => s.Min(xref => Misto(mista, rodice, xref))).ToList())
+                {
+                    x = Math.Max(x, skupina.Min(xref => Misto(mista, rodice, xref)));
+                    foreach (string xref in skupina)
+                    {
+                        mista[xref] = new Point(x, okraj + g * roztecY);
+                        x += roztecX;
+                    }
+                }
             }
             return mista;
+        }
+
+        /// <summary>
+        /// The X of the person's parent where it stands already, else the left edge.
+        /// </summary>
+        static int Misto(Dictionary<string, Point> mista, Dictionary<string, string> rodice, string xref)
+        {
+            string rodic;
+            return rodice.TryGetValue(xref, out rodic) && rodic != null && mista.ContainsKey(rodic) ? mista[rodic].X : okraj;
         }
 
         static int Generace(Dictionary<string, int> generace, string xref)

@@ -284,13 +284,30 @@ namespace Rodokmen2
             int dKon = Math.Min(delka - dZac, Math.Max(1, (svisle ? konec.Height * tloustka / Math.Max(1, konec.Width) : konec.Width * tloustka / Math.Max(1, konec.Height))));
             int dStr = Math.Max(1, svisle ? stred.Height * tloustka / Math.Max(1, stred.Width) : stred.Width * tloustka / Math.Max(1, stred.Height));
             Func<int, int, Rectangle> usek = (od, d) => svisle ? new Rectangle(kam.X, kam.Y + od, kam.Width, d) : new Rectangle(kam.X + od, kam.Y, d, kam.Height);
-            KresliObrazek(g, zacatek, usek(0, dZac), transparentne, klic, nahradit, nova);
+            KresliCastCary(g, zacatek, usek(0, dZac), transparentne, klic, nahradit, nova);
             for (int od = dZac; od < delka - dKon; od += dStr)
-                KresliObrazek(g, stred, usek(od, Math.Min(dStr, delka - dKon - od)), transparentne, klic, nahradit, nova);
-            KresliObrazek(g, konec, usek(delka - dKon, dKon), transparentne, klic, nahradit, nova);
+                KresliCastCary(g, stred, usek(od, Math.Min(dStr, delka - dKon - od)), transparentne, klic, nahradit, nova);
+            KresliCastCary(g, konec, usek(delka - dKon, dKon), transparentne, klic, nahradit, nova);
             zacatek.Dispose();
             stred.Dispose();
             konec.Dispose();
+        }
+
+        /// <summary>
+        /// A part of a line enlarged pixel by pixel to the rectangle and drawn unscaled, so that a
+        /// thick line stays solid where a scaled image would fade at its edges.
+        /// </summary>
+        static void KresliCastCary(Graphics g, Image cast, Rectangle kam, bool transparentne, Color klic, bool nahradit, Color nova)
+        {
+            if (kam.Width <= 0 || kam.Height <= 0) return;
+            using (Bitmap zdroj = new Bitmap(cast))
+            using (Bitmap zvetsena = new Bitmap(kam.Width, kam.Height))
+            {
+                for (int x = 0; x < kam.Width; x++)
+                    for (int y = 0; y < kam.Height; y++)
+                        zvetsena.SetPixel(x, y, zdroj.GetPixel(x * zdroj.Width / kam.Width, y * zdroj.Height / kam.Height));
+                KresliObrazek(g, zvetsena, kam, transparentne, klic, nahradit, nova);
+            }
         }
 
         /// <summary>

@@ -47,6 +47,7 @@ namespace Rodokmen2
         {
             Panel panel = formRP.panelVlastnosti;
             panel.SuspendLayout();
+            panel.AutoScrollPosition = Point.Empty;
             while (panel.Controls.Count > 0) panel.Controls[0].Dispose();
             Clovek clovek = formRP.databaze == null ? null : formRP.databaze.GetCloveka(true);
             Font pismo = new Font(Registry.vlastInfoFont, Registry.vlastInfoVelik);

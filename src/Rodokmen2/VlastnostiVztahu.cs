@@ -1552,7 +1552,7 @@ namespace Rodokmen2
 		private void checkBoxesOneLine_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if (e.KeyCode == Keys.Enter)
-				DialogResult = DialogResult.OK;
+				OKButton.PerformClick();
 		}
 	}
 }

@@ -92,5 +92,21 @@ namespace Rodokmen2.Tests
             Assert.Equal(Db[0].y, Db[1].y);
             Assert.True(Db.dataZmenena);
         }
+
+        [Fact]
+        public void MarriedSiblingsStandBesideTheirPartners()
+        {
+            Importuj("0 HEAD\n0 @K@ INDI\n1 NAME Karel\n0 @B@ INDI\n1 NAME Božena\n0 @M@ INDI\n1 NAME Marie\n0 @T@ INDI\n1 NAME Tomáš\n" +
+                "0 @D1@ INDI\n1 NAME Petr\n0 @D2@ INDI\n1 NAME Jana\n0 @O@ INDI\n1 NAME Otec\n" +
+                "0 @F1@ FAM\n1 HUSB @O@\n1 CHIL @K@\n1 CHIL @B@\n0 @F2@ FAM\n1 HUSB @K@\n1 WIFE @M@\n1 CHIL @D1@\n" +
+                "0 @F3@ FAM\n1 HUSB @T@\n1 WIFE @B@\n1 CHIL @D2@\n0 TRLR\n");
+
+            Assert.Equal(7, Db.pocetLidi);
+            Assert.All(Enumerable.Range(0, Db.pocetLidi), i => Assert.False(Db[i].PrekryvajiciSePanelRovn));
+            // Karel 0, Božena 1, Marie 2, Tomáš 3: each couple side by side, each child under its parents.
+            Assert.True(Db[0].x < Db[2].x && Db[2].x < Db[1].x && Db[1].x < Db[3].x);
+            Assert.Equal(Db[0].x, Db[4].x);
+            Assert.Equal(Db[3].x, Db[5].x);
+        }
     }
 }

@@ -74,9 +74,12 @@ namespace Rodokmen2.Tests
             dialog.poleDatumu[1].Text = "po válce";
             Assert.True(dialog.KontrolaDatumu());
 
+            // Dates are read in the Czech culture the program runs in.
             okno.nastaveni.kontrolovatDatumy = true;
             dialog = new VlastnostiOsoby(Db[0]);
-            dialog.poleDatumu[1].Text = "po válce";
+            dialog.poleDatumu[1].Text = "25.12.2020";
+            Assert.True(dialog.KontrolaDatumu());
+            dialog.poleDatumu[1].Text = "32.13.2000";
             Assert.False(dialog.KontrolaDatumu());
         }
 

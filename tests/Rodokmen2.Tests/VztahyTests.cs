@@ -116,6 +116,45 @@ namespace Rodokmen2.Tests
         }
 
         [Fact]
+        public void EnterInRelationPropertiesChecksTheDates()
+        {
+            okno.mužToolStripMenuItem.PerformClick();
+            okno.partneraToolStripMenuItem.PerformClick();
+            okno.nastaveni.kontrolovatDatumy = true;
+            Vyber(1);
+            bool stisknuto = false;
+            DialogResult poEnteru = DialogResult.None;
+            // The dialog is answered by one timer; the date's error message, shown while that
+            // timer's tick runs, is closed by the other.
+            Timer casovac = new Timer(), zavirac = new Timer();
+            casovac.Interval = zavirac.Interval = 100;
+            zavirac.Tick += delegate
+            {
+                Form zprava = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                if (zprava != null) { zavirac.Stop(); zprava.Close(); }
+            };
+            casovac.Tick += delegate
+            {
+                casovac.Stop();
+                VlastnostiVztahu dialog = Application.OpenForms.OfType<VlastnostiVztahu>().Single();
+                stisknuto = true;
+                dialog.listBox2.SelectedIndex = 0;
+                dialog.textBox17.Text = "99.99.1999";
+                zavirac.Start();
+                typeof(VlastnostiVztahu).GetMethod("checkBoxesOneLine_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(dialog, new object[] { dialog.textBox17, new KeyEventArgs(Keys.Enter) });
+                poEnteru = dialog.DialogResult;
+                dialog.DialogResult = DialogResult.Cancel;
+            };
+            casovac.Start();
+            okno.vlastnostiVztahůToolStripMenuItem.PerformClick();
+
+            zavirac.Stop();
+            Assert.True(stisknuto);
+            Assert.NotEqual(DialogResult.OK, poEnteru);
+        }
+
+        [Fact]
         public void RelationPropertiesAppliedAsOneUndoStep()
         {
             okno.mužToolStripMenuItem.PerformClick();
