@@ -52,7 +52,22 @@ namespace Rodokmen2
         public ZarovnaniSvisle zarovnaniKPredkum = ZarovnaniSvisle.naStred;
 
         public bool panelRovnNakreslen;
-        public bool PrekryvajiciSePanelRovn;
+        [NonSerialized]
+        bool prekryvajiciSePanelRovn;
+
+        /// <summary>
+        /// Set by the overlap check; a change queues the person, so the next pass draws the colour.
+        /// </summary>
+        public bool PrekryvajiciSePanelRovn
+        {
+            get { return prekryvajiciSePanelRovn; }
+            set
+            {
+                if (prekryvajiciSePanelRovn == value) return;
+                prekryvajiciSePanelRovn = value;
+                databaze.PridatKPrekresleni(cislo);
+            }
+        }
 
         /// <summary>
         /// Side of the symbol in tree units.

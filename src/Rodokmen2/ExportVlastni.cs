@@ -219,8 +219,11 @@ namespace Rodokmen2
             if (rovn.Width > 0)
             {
                 int t = Math.Max(1, Mira(2 * cary.zoomRovn));
+                // The line reaches the outer edges of the lines down, which may be thicker than on the screen.
+                int pod = Math.Max(1, Mira(2 * cary.zoomPod));
+                int vlevo = Math.Max(0, pod / 2 - rovn.Height / 2), vpravo = Math.Max(0, pod - pod / 2 - (rovn.Height - rovn.Height / 2));
                 Vztah vztah = clovek.VztahSkupiny();
-                NastaveniGrafickehoVystupu.KresliCaru(g, cary.caryRovn, new Rectangle(rovn.X + posun.X, rovn.Y + posun.Y + rovn.Height / 2 - t / 2, rovn.Width, t),
+                NastaveniGrafickehoVystupu.KresliCaru(g, cary.caryRovn, new Rectangle(rovn.X + posun.X - vlevo, rovn.Y + posun.Y + rovn.Height / 2 - t / 2, rovn.Width + vlevo + vpravo, t),
                     false, cary.kreslitTranspRovn, cary.barvaRovn, cary.nahraditBarvuRovn && vztah != null, vztah == null ? Color.Black : vztah.barva);
             }
             if (dolni.Height > 0)

@@ -99,12 +99,12 @@ namespace Rodokmen2
             // 
             this.labelNapoveda.Location = new System.Drawing.Point(12, 66);
             this.labelNapoveda.Name = "labelNapoveda";
-            this.labelNapoveda.Size = new System.Drawing.Size(318, 42);
+            this.labelNapoveda.Size = new System.Drawing.Size(318, 56);
             this.labelNapoveda.Text = "Rodokmen bude zpřístupněn na adrese název.familytree.example. Heslem se rodokmen při prvním zpřístupnění zaregistruje, později jím svůj rodokmen nahradíte.";
             // 
             // buttonOK
             // 
-            this.buttonOK.Location = new System.Drawing.Point(156, 114);
+            this.buttonOK.Location = new System.Drawing.Point(156, 128);
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size(79, 23);
             this.buttonOK.TabIndex = 2;
@@ -115,7 +115,7 @@ namespace Rodokmen2
             // buttonStorno
             // 
             this.buttonStorno.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.buttonStorno.Location = new System.Drawing.Point(251, 114);
+            this.buttonStorno.Location = new System.Drawing.Point(251, 128);
             this.buttonStorno.Name = "buttonStorno";
             this.buttonStorno.Size = new System.Drawing.Size(79, 23);
             this.buttonStorno.TabIndex = 3;
@@ -126,7 +126,7 @@ namespace Rodokmen2
             // 
             this.AcceptButton = this.buttonOK;
             this.CancelButton = this.buttonStorno;
-            this.ClientSize = new System.Drawing.Size(342, 149);
+            this.ClientSize = new System.Drawing.Size(342, 163);
             this.Controls.Add(this.buttonStorno);
             this.Controls.Add(this.buttonOK);
             this.Controls.Add(this.labelNapoveda);

@@ -84,6 +84,7 @@ namespace Rodokmen2
             Label label = new Label();
             label.Font = pismo;
             label.ForeColor = barva;
+            label.UseMnemonic = false;
             label.Text = text;
             label.Location = new Point(6, y);
             label.Size = new Size(sirka, TextRenderer.MeasureText(text, pismo, new Size(sirka, 0), TextFormatFlags.WordBreak).Height + 2);

@@ -1512,9 +1512,9 @@ namespace Rodokmen2
 		private void KresliNahledBarvy(Graphics grfx, Color barva, bool aktivni)
 		{
 			int width, height, okraj;
-			RectangleF bounds = grfx.VisibleClipBounds;
+			RectangleF bounds = grfx.ClipBounds;
 			width = (int)bounds.Width;
-			height = (int)grfx.VisibleClipBounds.Height;
+			height = (int)grfx.ClipBounds.Height;
 			okraj = 3;
 
 			if (aktivni)

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Rodokmen2;
@@ -44,6 +45,25 @@ namespace Rodokmen2.Tests
 
             okno.zpětToolStripMenuItem.PerformClick();
             Assert.Equal(-1, Db[2].predek);
+        }
+
+        [Fact]
+        public void OverlappingPartnerLinesTurnRedAtOnceAndBackOnUndo()
+        {
+            Db.NovyClovek(Pohlavi.muž, 100, 300, -1, -1, okno.panel, okno.nastaveni, false);
+            Db.NovyClovek(Pohlavi.žena, 300, 300, -1, 0, okno.panel, okno.nastaveni, false);
+            Db.NovyClovek(Pohlavi.muž, 200, 300, -1, -1, okno.panel, okno.nastaveni, false);
+            Db.NovyClovek(Pohlavi.žena, 400, 300, -1, -1, okno.panel, okno.nastaveni, false);
+            Db.PrekresliVsechnyOsoby();
+            Assert.Equal(Color.Black.ToArgb(), Db[0].panely.panelRovn.BackColor.ToArgb());
+
+            Vyber(3);
+            Klikni(okno.partneraToolStripMenuItem1, 2);
+            Assert.Equal(Color.Red.ToArgb(), Db[0].panely.panelRovn.BackColor.ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), Db[2].panely.panelRovn.BackColor.ToArgb());
+
+            okno.zpětToolStripMenuItem.PerformClick();
+            Assert.Equal(Color.Black.ToArgb(), Db[0].panely.panelRovn.BackColor.ToArgb());
         }
 
         [Fact]
