@@ -216,11 +216,11 @@ namespace Rodokmen2
         {
             NastaveniGrafickehoVystupu.SpojCary cary = schema.spojCary;
             Rectangle rovn = clovek.panely.panelRovn.Bounds, dolni = clovek.panely.panelDolni.Bounds, horni = clovek.panely.panelHorni.Bounds;
+            int pod = Math.Max(1, Mira(2 * cary.zoomPod));
             if (rovn.Width > 0)
             {
                 int t = Math.Max(1, Mira(2 * cary.zoomRovn));
                 // The line reaches the outer edges of the lines down, which may be thicker than on the screen.
-                int pod = Math.Max(1, Mira(2 * cary.zoomPod));
                 int vlevo = Math.Max(0, pod / 2 - rovn.Height / 2), vpravo = Math.Max(0, pod - pod / 2 - (rovn.Height - rovn.Height / 2));
                 Vztah vztah = clovek.VztahSkupiny();
                 NastaveniGrafickehoVystupu.KresliCaru(g, cary.caryRovn, new Rectangle(rovn.X + posun.X - vlevo, rovn.Y + posun.Y + rovn.Height / 2 - t / 2, rovn.Width + vlevo + vpravo, t),
@@ -228,8 +228,8 @@ namespace Rodokmen2
             }
             if (dolni.Height > 0)
             {
-                int t = Math.Max(1, Mira(2 * cary.zoomPod)), mezera = Mira(cary.mezeraPod);
-                NastaveniGrafickehoVystupu.KresliCaru(g, cary.caryPod, new Rectangle(dolni.X + posun.X + dolni.Width / 2 - t / 2, dolni.Y + posun.Y + mezera, t, dolni.Height - mezera),
+                int mezera = Mira(cary.mezeraPod);
+                NastaveniGrafickehoVystupu.KresliCaru(g, cary.caryPod, new Rectangle(dolni.X + posun.X + dolni.Width / 2 - pod / 2, dolni.Y + posun.Y + mezera, pod, dolni.Height - mezera),
                     true, cary.kreslitTranspPod, cary.barvaPod, false, Color.Empty);
             }
             if (horni.Height > 0)

@@ -1514,7 +1514,7 @@ namespace Rodokmen2
 			int width, height, okraj;
 			RectangleF bounds = grfx.ClipBounds;
 			width = (int)bounds.Width;
-			height = (int)grfx.ClipBounds.Height;
+			height = (int)bounds.Height;
 			okraj = 3;
 
 			if (aktivni)
