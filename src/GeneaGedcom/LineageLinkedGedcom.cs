@@ -81,9 +81,8 @@ namespace GeneaGedcom
 			if (!base.Equals(obj)) return false;
 			if (!GedcomLine.CompareObjects(this.Header, obj2.Header)) return false;
 			if (!GedcomLine.CompareObjects(this.SubmissionRecord, obj2.SubmissionRecord)) return false;
-			// Records are compared only by count, so two files with equally many but different
-			// records still count as equal here.
-			if (!this.Records.Count.Equals(obj2.Records.Count)) return false;
+			// Records are compared one by one, in file order.
+			if (!GedcomLine.CompareObjects(this.Records, obj2.Records)) return false;
 			if (!GedcomLine.CompareObjects(this.Trailer, obj2.Trailer)) return false;
             return true;
 		}

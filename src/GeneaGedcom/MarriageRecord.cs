@@ -198,7 +198,15 @@ namespace GeneaGedcom
                 throw new NullReferenceException();
             }
 
-            return true;
+            MarriageRecord marriage = obj as MarriageRecord;
+            if (marriage == null || !base.Equals(obj))
+            {
+                return false;
+            }
+
+            return CompareObjects(Type, marriage.Type) && CompareObjects(Date, marriage.Date) && CompareObjects(Place, marriage.Place)
+                && CompareObjects(Officiator, marriage.Officiator) && CompareObjects(Svedci, marriage.Svedci) && CompareObjects(Source, marriage.Source)
+                && CompareObjects(Isannulled, marriage.Isannulled) && CompareObjects(Divorce, marriage.Divorce) && CompareObjects(Notes, marriage.Notes);
         }
         #endregion
     }

@@ -79,8 +79,7 @@ namespace GeneaGedcom {
 
 				if (this.EventTypeCitedFrom.Equals(e.EventTypeCitedFrom) == false)
 					return false;
-				// RoleInEvent must be non-null on this instance, or this comparison throws.
-				if (RoleInEvent.Equals(e.RoleInEvent) == false)
+				if (GedcomLine.CompareObjects(RoleInEvent, e.RoleInEvent) == false)
 					return false;
 
 				return true;
@@ -148,11 +147,10 @@ namespace GeneaGedcom {
 				if (base.Equals(obj) == false)
 					return false;
 
-				// Throws when EntryRecordingDate is null. The TEXT lists are compared with
-				// List.Equals, which is reference equality, so two separate lists never match.
-				if (EntryRecordingDate.Equals(d.EntryRecordingDate) == false)
+				// The TEXT lists are compared item by item.
+				if (GedcomLine.CompareObjects(EntryRecordingDate, d.EntryRecordingDate) == false)
 					return false;
-				if (TextFromSource.Equals(d.TextFromSource) == false)
+				if (GedcomLine.CompareObjects(TextFromSource, d.TextFromSource) == false)
 					return false;
 				
 				return true;
@@ -237,8 +235,8 @@ namespace GeneaGedcom {
 
 				// Each CONT starts a new line by inserting "\n", which is the separator the
 				// SourceDescription getter splits on. Example: "a" followed by CONT "b" gives
-				// "a\nb".
-				SourceDescription += "\n" + value;
+				// "a\nb". The whole text is extended, as the getter returns only its first line.
+				sourceDescription += "\n" + value;
 			}
 		}
 
@@ -267,8 +265,8 @@ namespace GeneaGedcom {
 					SourceDescription = "";
 
 				// CONC joins the text directly with no separator, so "ab" followed by CONC "cd"
-				// gives "abcd".
-				SourceDescription +=  value ;
+				// gives "abcd", also on the last CONT line.
+				sourceDescription +=  value ;
 			}
 		}
 
@@ -420,19 +418,16 @@ namespace GeneaGedcom {
 			if (GedcomLine.CompareObjects(CertaintyAssessment, s.CertaintyAssessment) == false)
 				return false;
 
-			int multimediaLength = Multimedia.Count;
-			if (multimediaLength.Equals(s.Multimedia.Count) == false)
+			if (GedcomLine.CompareObjects(Multimedia, s.Multimedia) == false)
 				return false;
 
-			if (Notes.Count.Equals(s.Notes.Count) == false)
+			if (GedcomLine.CompareObjects(Notes, s.Notes) == false)
 				return false;
 			
-			// This compares only the first line of the description, since the getter drops the
-			// CONT lines.
-			if (GedcomLine.CompareObjects(SourceDescription, s.SourceDescription) == false)
+			// The whole description is compared, with its CONT lines.
+			if (GedcomLine.CompareObjects(sourceDescription, s.sourceDescription) == false)
 				return false;
-			// The comparison is passed the list objects themselves, and the result depends on how
-			// CompareObjects treats lists.
+			// CompareObjects compares the lists item by item.
 			if (GedcomLine.CompareObjects(TextFromSource, s.TextFromSource) == false)
 				return false;
 			

@@ -31,6 +31,7 @@ namespace GeneaGedcom {
 				/// Initializes a new instance of the <see cref="Event"/> class.
 				/// </summary>
 				public Event() {
+					eventsRecorded = new System.Collections.Generic.List<Meta.EventAttributeType>();
 					Tag = "EVEN";
 				}
 
@@ -40,8 +41,7 @@ namespace GeneaGedcom {
 				[GeneaGedcom.Meta.Tag("")]
 				[GeneaGedcom.Meta.Quantity(GeneaGedcom.Meta.QuantityAttribute.PredefinedQuantities.OneRequired)]
 				public string EventRecordedString {
-					// Throws if nothing has been assigned yet, because eventsRecorded stays null
-					// until the setter or EventsRecorded runs.
+					// Gives an empty string while no type has been assigned.
 					get {
 						string[] events = new string[eventsRecorded.Count];
 						int i = 0;
@@ -71,8 +71,8 @@ namespace GeneaGedcom {
 							}
 						}
 
-						// The raw text is kept even when some tokens were dropped, and Equals
-						// compares this raw text rather than the parsed list.
+						// The raw text is kept even when some tokens were dropped; Equals compares
+						// both the raw text and the parsed list.
 						unfilteredEventRecorded = value;
 					}
 				}
@@ -96,17 +96,18 @@ namespace GeneaGedcom {
 				[Meta.Tag("DATE")]
 				[Meta.Quantity(Meta.QuantityAttribute.PredefinedQuantities.OneOptional)]
 				public string DateString {
-					// Throws NullReferenceException when no date has been set.
+					// No date set gives a null string.
 					get {
-						return date.DateString;
+						return date == null ? null : date.DateString;
 					}
 					set {
-						// The value is stored before the type check, so after the exception the
-						// field still holds the non-period value.
-						date = DateValue.CreateDateValue(value);
+						// The value is stored only after the type check, so a value that is not a
+						// period leaves the field as it was.
+						DateValue period = DateValue.CreateDateValue(value);
 
-						if (date.GetType() != typeof (DatePeriod))
+						if (period.GetType() != typeof (DatePeriod))
 							throw new Exception("must be date period");
+						date = period;
 					}
 				}
 				
@@ -137,16 +138,14 @@ namespace GeneaGedcom {
 					if (base.Equals(obj) == false)
 						return false;
 
-					// Each compared member must be non-null on this instance, or the comparison
-					// throws. EventsRecorded is compared only by count, so two lists with the same
-					// length but different types count as equal.
-					if (UnfilteredEventRecordedString.Equals(e.UnfilteredEventRecordedString) == false)
+					// CompareObjects takes absent members, and compares the lists item by item.
+					if (GedcomLine.CompareObjects(UnfilteredEventRecordedString, e.UnfilteredEventRecordedString) == false)
 						return false;
-					if (DateString.Equals(e.DateString) == false)
+					if (GedcomLine.CompareObjects(DateString, e.DateString) == false)
 						return false;
-					if (SourceJurisdiction.Equals(e.SourceJurisdiction) == false)
+					if (GedcomLine.CompareObjects(SourceJurisdiction, e.SourceJurisdiction) == false)
 						return false;
-					if (EventsRecorded.Count.Equals(e.EventsRecorded.Count) == false)
+					if (GedcomLine.CompareObjects(EventsRecorded, e.EventsRecorded) == false)
 						return false;
 
 					return true;
@@ -216,17 +215,14 @@ namespace GeneaGedcom {
 				if (base.Equals(obj) == false)
 					return false;
 
-				// Events and Notes are compared by count only, not by their contents.
-				// ResponsibleAgency must be non-null on this instance.
-				int eventsLength = Events.Count;
-
-				if (eventsLength.Equals(d.Events.Count) == false)
+				// Events and Notes are compared item by item.
+				if (GedcomLine.CompareObjects(Events, d.Events) == false)
 					return false;
 
-				if (ResponsibleAgency.Equals(d.ResponsibleAgency) == false)
+				if (GedcomLine.CompareObjects(ResponsibleAgency, d.ResponsibleAgency) == false)
 					return false;
 
-				if (Notes.Count.Equals(d.Notes.Count) == false)
+				if (GedcomLine.CompareObjects(Notes, d.Notes) == false)
 					return false;
 				
 				return true;
@@ -417,8 +413,8 @@ namespace GeneaGedcom {
 			if (base.Equals(obj) == false)
 				return false;
 			
-			// CompareObjects is used for members that may be null. Multimedia, notes and user
-			// references are compared by count only.
+			// CompareObjects is used for members that may be null, and compares the lists of
+			// multimedia, notes and user references item by item.
 			if (GedcomLine.CompareObjects(Data, s.Data) == false)
 				return false;
 			if (GedcomLine.CompareObjects(Authority, s.Authority) == false)
@@ -434,17 +430,13 @@ namespace GeneaGedcom {
 			if (GedcomLine.CompareObjects(SourceRepositoryCitation, s.SourceRepositoryCitation) == false)
 				return false;
 			
-			// These lists are created in the constructor, but a setter can assign null, and Count
-			// would then throw.
-			int multimediaLength = Multimedia.Count;
-			if (multimediaLength.Equals(s.Multimedia.Count) == false)
+			if (GedcomLine.CompareObjects(Multimedia, s.Multimedia) == false)
 				return false;
 
-			int notesLength = Notes.Count;
-			if (notesLength.Equals(s.Notes.Count) == false)
+			if (GedcomLine.CompareObjects(Notes, s.Notes) == false)
 				return false;
 
-			if (UserReferences.Count.Equals(s.UserReferences.Count) == false)
+			if (GedcomLine.CompareObjects(UserReferences, s.UserReferences) == false)
 				return false;
 
 			if (GedcomLine.CompareObjects(AutomatedRecordId, s.AutomatedRecordId) == false)

@@ -50,7 +50,7 @@ namespace GeneaGedcom
 
             if (!base.Equals(obj)) return false;
             if (!CompareObjects(RepositoryXRef, obj2.RepositoryXRef)) return false;
-            if (!Notes.Count.Equals(obj2.Notes.Count)) return false;
+            if (!CompareObjects(Notes, obj2.Notes)) return false;
             if (!CompareObjects(SourceCallNumber, obj2.SourceCallNumber)) return false;
             return true;
         }
@@ -90,7 +90,7 @@ namespace GeneaGedcom
                 if (obj2 == null) return false;
 
                 if (!base.Equals(obj)) return false;
-                if (!SourceCallNumber.Equals(obj2.SourceCallNumber)) return false;
+                if (!CompareObjects(SourceCallNumber, obj2.SourceCallNumber)) return false;
                 if (!MediaSourceType.Equals(obj2.MediaSourceType)) return false;
                 return true;
             }

@@ -137,7 +137,11 @@ namespace Rodokmen2
             {
                 // Nejprve se ze seznamu vztahů vyjme ten, kterého se člověk týkal.
                 if (((Vztah)vztahy[a]).partner1 == od || ((Vztah)vztahy[a]).partner2 == od)
-                    vztahy.RemoveAt(a);
+                {
+                    // The next relation moves into index a, so it is checked in the next pass.
+                    vztahy.RemoveAt(a--);
+                    continue;
+                }
 
                 // Dále se snížuje o jedna číslo každého partnera větši, než je índex mrtvého člověka.
                 if (((Vztah)vztahy[a]).partner1 > od) ((Vztah)vztahy[a]).partner1--;
@@ -871,7 +875,7 @@ namespace Rodokmen2
                 this[i].SmazPanely();
                 prekreslit[i] = true;
             }
-            formRP.panel.CreateGraphics().Clear(Color.White);
+            using (Graphics g = formRP.panel.CreateGraphics()) g.Clear(Color.White);
             this.Prekresli(prekreslit, true);
 
             ZakazEventKresleni = false;
@@ -1847,7 +1851,7 @@ namespace Rodokmen2
             {
                 try
                 {
-                    MessageBox.Show("Chyba provádění kroku zpět.\n\n" + ex.Message, "Chyba kroku zpět", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Chyba provádění kroku zpět.\n\n" + (ex == null ? "" : ex.Message), "Chyba kroku zpět", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 catch
                 {
@@ -1908,7 +1912,7 @@ namespace Rodokmen2
             {
                 try
                 {
-                    MessageBox.Show("Chyba provádění kroku vpřed.\n\n" + ex.Message, "Chyba kroku vpřed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Chyba provádění kroku vpřed.\n\n" + (ex == null ? "" : ex.Message), "Chyba kroku vpřed", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 catch
                 {

@@ -245,8 +245,8 @@ namespace Rodokmen2
                 // The maximum level is zaklMocnitel plus the number of whole krok steps that fit
                 // between the base size and the panel's MaximumSize, using the tighter axis. A
                 // ratio of 10 gives log 10 / log 1.16 = 15.5, so 15, and the maximum is 21.
-                pomMocnitelX = (int)(Math.Log((double)(size.Width / value.Width)) / Math.Log(krok));
-                pomMocnitelY = (int)(Math.Log((double)(formRP.panel.MaximumSize.Height / value.Height)) / Math.Log(krok));
+                pomMocnitelX = (int)(Math.Log((double)size.Width / value.Width) / Math.Log(krok));
+                pomMocnitelY = (int)(Math.Log((double)formRP.panel.MaximumSize.Height / value.Height) / Math.Log(krok));
                 // Goes through the maxMocnitel setter, so the current zoom may be clamped as well.
                 maxMocnitel = zaklMocnitel + Math.Min(pomMocnitelX, pomMocnitelY);
             }

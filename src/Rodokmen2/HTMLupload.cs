@@ -34,7 +34,9 @@ namespace Rodokmen2
             prubeh = 0;
             this.parametry = parametry;
             backWorker.RunWorkerAsync();
+            timer.Start();
             ShowDialog();
+            timer.Stop();
             // Returns the server's reply, or a Czech connection-failure message; callers treat
             // anything but "OK" as an error.
             return vysledek;

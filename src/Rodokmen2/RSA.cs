@@ -112,7 +112,7 @@ namespace Rodokmen2
                 {
                     BigInteger a = (BigInteger)256;
                     BigInteger b = new BigInteger("120892581961462917470617600000", 10);
-                    o += (BigInteger)(int)Convert.ToByte(znaky[f]) * a.modPow((BigInteger)f, b);
+                    o += (BigInteger)(int)Encoding.GetEncoding(1250).GetBytes(znaky)[f] * a.modPow((BigInteger)f, b);
                 }
 
                 o = o.modPow(e, n);

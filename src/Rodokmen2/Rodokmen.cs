@@ -277,7 +277,9 @@ namespace Rodokmen2 {
             Bitmap okraj = new Bitmap(10, 10);
             Graphics g = Graphics.FromImage(okraj);
             g.Clear(System.Drawing.Color.White);
+            g.Dispose();
             Nastav(okraj);
+            okraj.Dispose();
         }
         public Obrazek(String cesta, bool kontrolovatVelikost){
             this.kontrolovatVelikost = kontrolovatVelikost;
@@ -308,15 +310,18 @@ namespace Rodokmen2 {
             this.kontrolovatVelikost = obrazek.kontrolovatVelikost;
             // This copies the decoded pixels, not the stored bytes, so the copy is re-encoded to
             // JPEG.
-            this.Nastav((Bitmap)obrazek.GetObr());
+            Image zdroj = obrazek.GetObr();
+            this.Nastav((Bitmap)zdroj);
+            zdroj.Dispose();
         }
 
         private void Nastav(String cesta){
             // The picture is loaded once before the stream is opened, so a file that is not a
             // readable image throws here.
-            Image.FromFile(cesta);
+            Image.FromFile(cesta).Dispose();
             FileStream zdroj = new FileStream(cesta, FileMode.Open, FileAccess.Read, FileShare.Read);
             Nastav(zdroj);
+            zdroj.Close();
         }
 
         private void Nastav(FileStream zdroj, long delka){
@@ -377,6 +382,7 @@ namespace Rodokmen2 {
                     Bitmap zmenseny = new Bitmap((int)(obr.Width * pomer), (int)(obr.Height * pomer));
                     Graphics grafika = Graphics.FromImage(zmenseny);
                     grafika.DrawImage(obr, new Rectangle(0, 0, zmenseny.Width, zmenseny.Height));
+                    grafika.Dispose();
                     novaMemStream.SetLength(0);
                     novaMemStream.Seek(0, SeekOrigin.Begin);
                     zmenseny.Save(novaMemStream, ImageFormat.Jpeg);
@@ -423,8 +429,9 @@ namespace Rodokmen2 {
         /// </summary>
         public Image GetObr()
         {
-            // Image.FromStream reads from memStream itself. Any change to memStream will affect
-            // images already returned.
+            // Image.FromStream reads from memStream itself, from its current position, which a
+            // Write leaves at the end. Any change to memStream will affect images already returned.
+            memStream.Seek(0, SeekOrigin.Begin);
             return Image.FromStream(memStream); 
         }
         public Image GetObrPodleVelikosti(Size pozadovanaVelikost)

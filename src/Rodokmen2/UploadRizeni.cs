@@ -68,6 +68,7 @@ namespace Rodokmen2
             }
 
             List<string> soubory = new List<string>();
+            celkovaVelikostSouboru = 0;
             DirectoryInfo di = new DirectoryInfo(cestaUpload);
             // Only files directly in the folder are sent; subfolders are not included.
             foreach (FileInfo fi in di.GetFiles())
@@ -126,6 +127,7 @@ namespace Rodokmen2
             nahranoSouboru = 0;
             pocetSouboru = soubory.Count;
             prerusenoUzivatelem = false;
+            ukonciNahravani = false;
             backgroundWorker.RunWorkerAsync(soubory);
             // Returns only after RunWorkerCompleted closes the window, so the result fields
             // checked below are final.
@@ -214,6 +216,9 @@ namespace Rodokmen2
             // exception in vysledekNahravani and stops all remaining files.
             foreach (string nahravanySoubor in soubory)
             {
+                // A retry sends the whole file again, so the bytes of the failed attempt are
+                // taken back.
+                long nahranoPred = nahranoBytu;
                 try
                 {
                     if (ukonciNahravani)
@@ -223,6 +228,7 @@ namespace Rodokmen2
                 catch
                 {
                     UzavriNahravanySoubor();
+                    nahranoBytu = nahranoPred;
                     Thread.Sleep(3000);
                     try
                     {

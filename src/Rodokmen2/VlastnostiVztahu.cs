@@ -1252,8 +1252,9 @@ namespace Rodokmen2
 			{
 				try
 				{
-					// An end date is parsed only for rozvedeni relations.
-					if (((VztahListBox)listBox2.Items[i]).vztah.hodnotyStr[1] != "" && ((VztahListBox)listBox2.Items[i]).vztah.typ == TypVztahu.rozvedeni && kontrolovatDatumy)
+					// An end date is parsed only for rozvedeni and jiny relations, the types whose
+					// end-date field is enabled.
+					if (((VztahListBox)listBox2.Items[i]).vztah.hodnotyStr[1] != "" && ((VztahListBox)listBox2.Items[i]).vztah.typ >= TypVztahu.rozvedeni && kontrolovatDatumy)
 						Convert.ToDateTime(((VztahListBox)listBox2.Items[i]).vztah.hodnotyStr[1]);
 				}
 				catch
@@ -1520,7 +1521,8 @@ namespace Rodokmen2
 			if (aktivni)
 			{
 				grfx.Clear(Color.White);
-				grfx.FillRectangle(new SolidBrush(barva), okraj, okraj, width - 2 * okraj, height - 2 * okraj);
+				using (SolidBrush stetec = new SolidBrush(barva))
+					grfx.FillRectangle(stetec, okraj, okraj, width - 2 * okraj, height - 2 * okraj);
 				return;
 			}
 			grfx.Clear(SystemColors.ControlLight);

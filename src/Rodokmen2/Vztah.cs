@@ -80,11 +80,10 @@ namespace Rodokmen2
             typ = vztah.typ;
             zarovnani = vztah.zarovnani;
             barva = vztah.barva;
-            // The arrays are shared, not copied. Changing an element of hodnotyStr or zobrazit in
-            // either relation changes it in both.
-            hodnotyStr = vztah.hodnotyStr;
-            zobrazit = vztah.zobrazit;
-            // Unlike the arrays, the icon gets its own Obrazek instance.
+            // The arrays are copied, so an edit of the copy leaves the original relation as it was.
+            hodnotyStr = (string[])vztah.hodnotyStr.Clone();
+            zobrazit = (bool[])vztah.zobrazit.Clone();
+            // The icon gets its own Obrazek instance as well.
             ikona = new Obrazek(vztah.ikona);
         }
     }

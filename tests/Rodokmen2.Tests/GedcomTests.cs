@@ -108,5 +108,38 @@ namespace Rodokmen2.Tests
             Assert.Equal(Db[0].x, Db[4].x);
             Assert.Equal(Db[3].x, Db[5].x);
         }
+
+        [Fact]
+        public void ModelKeepsContinuedTextAndComparesContent()
+        {
+            SourceCitation citace = new SourceCitation();
+            citace.LineValue = "první";
+            citace.Continue = "druhý";
+            citace.Continue = "třetí";
+            citace.Concatenate = " konec";
+            Assert.Equal("první", citace.SourceDescription);
+            Assert.Equal(new[] { "druhý", "třetí konec" }, citace.AdditionalLines.Select(r => r.String).ToArray());
+
+            // Optional values left out (agency, event date and place, call number) and lists compared by their items.
+            string zdroj = "0 HEAD\n0 @S1@ SOUR\n1 TITL Matrika\n1 DATA\n2 EVEN BIRT\n2 NOTE a\n1 REPO @R1@\n2 CALN\n3 MEDI book\n1 NOTE p\n0 TRLR\n";
+            Func<string, LineageLinkedGedcom> cti = text => GedcomReader.Read(Encoding.UTF8.GetBytes(text), null);
+            Assert.Equal(cti(zdroj), cti(zdroj));
+            Assert.NotEqual(cti(zdroj), cti(zdroj.Replace("2 NOTE a", "2 NOTE b")));
+            Assert.NotEqual(cti(zdroj), cti(zdroj.Replace("1 NOTE p", "1 NOTE q")));
+            SourceCitation.Data_ data = new SourceCitation.Data_(), data2 = new SourceCitation.Data_();
+            data.TextFromSource.Add(new ContinueableText("x"));
+            data2.TextFromSource.Add(new ContinueableText("x"));
+            Assert.Equal(data, data2);
+
+            SourceRecord.Data_.Event udalost = new SourceRecord.Data_.Event(), udalost2 = new SourceRecord.Data_.Event();
+            udalost.EventsRecorded.Add(GeneaGedcom.Meta.EventAttributeType.BIRT);
+            udalost2.EventsRecorded.Add(GeneaGedcom.Meta.EventAttributeType.DEAT);
+            Assert.NotEqual(udalost, udalost2);
+
+            MarriageRecord svatba = new MarriageRecord("@M1@"), svatba2 = new MarriageRecord("@M1@");
+            svatba.Officiator = "farář";
+            Assert.NotEqual(svatba, svatba2);
+            Assert.False(svatba.Equals(citace));
+        }
     }
 }

@@ -38,13 +38,13 @@ namespace Rodokmen2.Tests
         {
             RSA rsa = new RSA();
             BigInteger[] klice = rsa.generate_keys(new BigInteger(1009), new BigInteger(1013));
-            string zprava = "Rodokmen 2";
+            string zprava = "Rodokmen č. 2";
 
             string sifra = rsa.encrypt(zprava, klice[1], klice[0], 2);
 
             Assert.NotEqual(zprava, sifra);
             byte[] zpet = rsa.decrypt(sifra, klice[2], klice[0], 10);
-            Assert.Equal(zprava, Encoding.ASCII.GetString(zpet).TrimEnd());
+            Assert.Equal(zprava, Encoding.GetEncoding(1250).GetString(zpet).TrimEnd());
         }
     }
 }

@@ -137,6 +137,12 @@ namespace Rodokmen2.Tests
             Assert.True(Db[2].panely.panelZnak.Width > sirka);
             okno.oddálitToolStripMenuItem.PerformClick();
             Assert.Equal(panel, okno.panel.Size);
+
+            // A wide tree zooms in as long as another step fits into the panel's largest size.
+            Db.NovyClovek(Pohlavi.muž, 5000, 300, -1, -1, okno.panel, okno.nastaveni, false);
+            Db.KontrolaPozice(true);
+            for (int i = 0; i < 30; i++) okno.přiblížitToolStripMenuItem.PerformClick();
+            Assert.True(okno.panel.Width * okno.nastaveni.krok > okno.panel.MaximumSize.Width);
         }
     }
 }
