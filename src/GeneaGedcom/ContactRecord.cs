@@ -263,7 +263,15 @@ namespace GeneaGedcom
 			{
 				throw new System.NullReferenceException();
 			}
-			return(true);
+			ContactRecord contact = obj as ContactRecord;
+			if (contact == null || !base.Equals(obj))
+			{
+				return(false);
+			}
+			return(CompareObjects(Place, contact.Place) && CompareObjects(Source, contact.Source) && CompareObjects(Telephone, contact.Telephone)
+				&& CompareObjects(Mobile, contact.Mobile) && CompareObjects(Fax, contact.Fax) && CompareObjects(Email, contact.Email)
+				&& CompareObjects(Homepage, contact.Homepage) && CompareObjects(Type, contact.Type) && CompareObjects(DateStart, contact.DateStart)
+				&& CompareObjects(DateEnd, contact.DateEnd) && CompareObjects(Duration, contact.Duration) && CompareObjects(Notes, contact.Notes));
 		}
    
         #endregion

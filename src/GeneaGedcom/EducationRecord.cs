@@ -182,8 +182,13 @@ namespace GeneaGedcom
 		{
 			if (obj == null)
 				throw new NullReferenceException();
-			else
-				return true;
+			EducationRecord education = obj as EducationRecord;
+			if (education == null || !base.Equals(obj))
+				return false;
+			return CompareObjects(Program, education.Program) && CompareObjects(Institution, education.Institution) && CompareObjects(Place, education.Place)
+				&& CompareObjects(Source, education.Source) && CompareObjects(Level, education.Level) && CompareObjects(Achievement, education.Achievement)
+				&& CompareObjects(Termination, education.Termination) && CompareObjects(DateStart, education.DateStart) && CompareObjects(DateEnd, education.DateEnd)
+				&& CompareObjects(Duration, education.Duration) && CompareObjects(StudyType, education.StudyType) && CompareObjects(Notes, education.Notes);
 		}
 	}
 }

@@ -107,11 +107,13 @@ namespace GeneaGedcom
         /// <exception cref="NullReferenceException">Thrown when <paramref name="obj"/> is null.</exception>
         public override bool Equals(object obj)
         {
-            // A null argument throws. Any other argument, of any type, returns true, because no
-            // fields are compared.
+            // A null argument throws. Another type, or any field that differs, gives false.
             if (obj == null) throw new NullReferenceException();
 
-            return true;
+            EmotionalRecord emotional = obj as EmotionalRecord;
+            if (emotional == null || !base.Equals(obj)) return false;
+            return CompareObjects(TypVztahu, emotional.TypVztahu) && CompareObjects(Entity1, emotional.Entity1) && CompareObjects(Entity2, emotional.Entity2)
+                && CompareObjects(Pictures, emotional.Pictures) && CompareObjects(Sources, emotional.Sources) && CompareObjects(Notes, emotional.Notes);
         }
     }
 }

@@ -70,7 +70,10 @@ namespace GeneaGedcom
         public override bool Equals(object obj)
         {
             if (obj == null) throw new NullReferenceException();
-            return true;
+            PedigreeLinkRecord link = obj as PedigreeLinkRecord;
+            if (link == null || !base.Equals(obj)) return false;
+            return CompareObjects(Family, link.Family) && CompareObjects(Pedigreelink, link.Pedigreelink) && CompareObjects(Individual, link.Individual)
+                && CompareObjects(Notes, link.Notes) && CompareObjects(Adoption, link.Adoption);
         }
 
         #endregion

@@ -176,7 +176,13 @@ namespace GeneaGedcom
         {
             if (obj == null) throw new NullReferenceException();
 
-            return true;
+            PlaceGenoProRecord place = obj as PlaceGenoProRecord;
+            if (place == null || !base.Equals(obj)) return false;
+            return CompareObjects(Pictures, place.Pictures) && CompareObjects(DilciMisto, place.DilciMisto) && CompareObjects(Category, place.Category)
+                && CompareObjects(Name, place.Name) && CompareObjects(Description, place.Description) && CompareObjects(Street, place.Street)
+                && CompareObjects(City, place.City) && CompareObjects(State, place.State) && CompareObjects(Country, place.Country)
+                && CompareObjects(County, place.County) && CompareObjects(Zip, place.Zip) && CompareObjects(Latitude, place.Latitude)
+                && CompareObjects(Longitude, place.Longitude) && CompareObjects(Notes, place.Notes) && CompareObjects(Sources, place.Sources);
         }
 
         #endregion

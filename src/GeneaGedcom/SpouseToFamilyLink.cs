@@ -67,9 +67,8 @@ namespace GeneaGedcom
             if (!CompareObjects(this.FamilyXRef, spouseToFamilyLink.FamilyXRef))
                 return false;
 
-            // Notes are compared by count only. Two links with the same pointer and the same
-            // number of different notes are equal.
-            if (!this.Notes.Count.Equals(spouseToFamilyLink.Notes.Count))
+            // Notes are compared item by item.
+            if (!CompareObjects(this.Notes, spouseToFamilyLink.Notes))
                 return false;
 
             return true;
