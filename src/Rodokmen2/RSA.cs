@@ -107,12 +107,13 @@ namespace Rodokmen2
 
                 //C = PE(mod n);
                 BigInteger o = (BigInteger)0;
+                byte[] bajty = Encoding.GetEncoding(1250).GetBytes(znaky);
 
                 for (int f = 0; f < s; f++)
                 {
                     BigInteger a = (BigInteger)256;
                     BigInteger b = new BigInteger("120892581961462917470617600000", 10);
-                    o += (BigInteger)(int)Encoding.GetEncoding(1250).GetBytes(znaky)[f] * a.modPow((BigInteger)f, b);
+                    o += (BigInteger)(int)bajty[f] * a.modPow((BigInteger)f, b);
                 }
 
                 o = o.modPow(e, n);
